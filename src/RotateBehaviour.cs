@@ -1,0 +1,18 @@
+using UnityEngine;
+
+public class RotateBehaviour : MonoBehaviour 
+{
+	public Vector3 RotationAmount;
+
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		// RotationAmount is in degrees per second for each axis, independent of frame rate.
+		transform.Rotate(RotationAmount * Time.deltaTime);
+	}
+}

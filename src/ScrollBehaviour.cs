@@ -1,0 +1,23 @@
+using UnityEngine;
+
+public class ScrollBehaviour : MonoBehaviour {
+	public int materialIndex=0;
+	public Vector2 uvAnimationRate = new Vector2( 1.0f, 0.0f );
+	public string textureName = "_MainTex";
+	
+	Vector2 uvOffset = Vector2.zero;
+	
+	void LateUpdate()
+	{
+		// The offset keeps advancing while the renderer is disabled, so the texture resumes in
+		// step.
+		uvOffset += ( uvAnimationRate * Time.deltaTime );
+
+		if(  GetComponent<Renderer>().enabled )
+		{
+			// Using .materials gives this renderer its own material instances. materialIndex must
+			// be in range.
+			GetComponent<Renderer>().materials[ materialIndex ].SetTextureOffset( textureName, uvOffset );
+		}
+	}
+}
