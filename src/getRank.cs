@@ -11,7 +11,7 @@ public class getRank : MonoBehaviour {
 		// Only the key's presence is checked, so a stored value of 0 still skips login.
 		if(ObscuredPrefs.HasKey("isLogined"))
 		{
-			SceneManager.LoadScene (1);
+			SceneManager.LoadScene (2);
 		}
 
 	}
@@ -46,7 +46,7 @@ public class getRank : MonoBehaviour {
 			ObscuredPrefs.SetInt ("isLogined", 1);
 			ObscuredPrefs.SetString ("gameID", gameIdText.text);
 			ObscuredPrefs.Save ();
-			SceneManager.LoadScene (1);
+			SceneManager.LoadScene (2);
 		} else if (loginRequest.text == "true" ) {
 			Debug.Log("중복된 닉네임입니다!");
 
