@@ -72,9 +72,8 @@ public static partial class SceneList
 
         var menu = Obj("buttonClick");
         var bc = lobbyMenu = Engine.Place<buttonClick>(menu);
-        var windows = new[] { bc.window1 = Window("window1", menu), bc.window2 = Window("window2", menu), bc.window3 = Window("window3", menu),
-                              bc.window4 = Window("window4", menu), bc.window5 = Window("window5", menu), bc.window6 = Window("window6", menu),
-                              bc.window7 = Window("window7", menu) };
+        bc.window1 = Window("window1", menu); bc.window2 = Window("window2", menu); bc.window3 = Window("window3", menu); bc.window4 = Window("window4", menu);
+        bc.window5 = Window("window5", menu); bc.window6 = Window("window6", menu); bc.window7 = Window("window7", menu);
         var openers = new UnityAction[] { bc.window1_open, bc.window2_open, bc.window3_open, bc.window4_open, bc.window5_open, bc.window6_open, bc.window7_open,
                                           bc.upgradeWindow_open, bc.pvp_click, bc.boss_click };
         var names = new[] { "bt_game1", "bt_game2", "bt_game3", "bt_game4", "bt_game5", "bt_game7", "bt_game8", "bt_game9", "bt_game10", "bt_game11" };
