@@ -286,7 +286,7 @@ public class setting_control : MonoBehaviour {
 								ranRange1.Add (8);
 							}
 							if (ranRange1.Count == 0) {
-								ObscuredPrefs.SetInt ("artifact5_isMax", 1);
+								ObscuredPrefs.SetInt ("artifact4_isMax", 1);
 								ObscuredPrefs.Save();
 							}
 						}
