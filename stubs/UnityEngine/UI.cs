@@ -58,7 +58,14 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
-        public string text { get; set; } = "";
+        string value = "";
+        /// <summary>The Text that shows what was typed (the scene list sets it); it follows `text`.</summary>
+        public Text textComponent { get; set; }
+        public string text
+        {
+            get => value;
+            set { this.value = value ?? ""; if (textComponent != null) textComponent.text = this.value; }
+        }
     }
 
     public class ScrollRect : Behaviour
