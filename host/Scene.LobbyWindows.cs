@@ -38,6 +38,7 @@ public static partial class SceneList
 
         // 2: missions, twelve rows (claim button, mark, "now/max").
         foreach (var field in new[] { "mission_get_reward_bt", "mission_mark_img", "score" }) Engine.ArrayLengths["TabControler2." + field] = 12;
+        for (int i = 0; i < 12; i++) WinLabel("mission_mark_img[" + i + "]", w2).text = "mission " + (i + 1) + " complete";
         Engine.Place<TabControler2>(w2).window = w2;
 
         // 3: arrow pages; tab 2 holds seven pages gated by allow_Lv.
@@ -87,7 +88,8 @@ public static partial class SceneList
         // Settings: BGM and effect switches, the coupon box (typed into coupon_input) and the
         // expired second coupon box's notice. A no-ads coupon moves GameSystem's menu buttons.
         var set = Engine.Place<setting_control>(ws);
-        foreach (var bt in new[] { "bgm_bt_on", "bgm_bt_off", "effect_bt_on", "effect_bt_off", "coupon_bt", "coupon_bt2" }) Obj(bt, ws).AddComponent<Button>();
+        foreach (var (bt, caption) in new[] { ("bgm_bt_on", "BGM: on"), ("bgm_bt_off", "BGM: off"), ("effect_bt_on", "effects: on"), ("effect_bt_off", "effects: off"), ("coupon_bt", "coupon"), ("coupon_bt2", "event coupon") })
+            WinLabel(bt, ws).text = caption;
         for (int n = 1; n <= 2; n++)
         {
             string k = n == 1 ? "" : "2";
