@@ -5,7 +5,7 @@ public static partial class SceneList
 {
     /// <summary>The lobby's info windows on buttonClick's window1..5 and window_setting: help (1, with
     /// TabTextControler's raycast tabs), missions (2), arrow pages (3), rankings (4), my info (5),
-    /// settings and coupons; the menu's language sprites and the exit popup's script.</summary>
+    /// settings and coupons; the shared alert popup, the menu's language sprites and the exit popup's script.</summary>
     static partial void LobbyWindows()
     {
         var menu = lobbyMenu.gameObject;
@@ -33,7 +33,8 @@ public static partial class SceneList
             helpBts[i].transform.localScale = new Vector3(2, 1, 1);
             helpBts[i].AddComponent<BoxCollider>();
         }
-        help.alertMessage_window = WinAlert(w1, out help.alertMessage_okBt, out help.alertMessage_message);
+        // The shared alert popup (TabControler3 shows it; GameSystem's back key hides it through TabControler.tc).
+        help.alertMessage_window = WinAlert(help.gameObject, out help.alertMessage_okBt, out help.alertMessage_message);
         Engine.Place<TabTextControler>(w1);
 
         // 2: missions, twelve rows (claim button, mark, "now/max").
@@ -55,8 +56,8 @@ public static partial class SceneList
         }
         var arrows = Engine.Place<TabControler3>(w3);
         arrows.window = w3;
-        arrows.alertMessage_window = WinAlert(w3, out arrows.alertMessage_okBt, out arrows.alertMessage_message);
-        Engine.Place<windowDestroy>(arrows.alertMessage_window);
+        (arrows.alertMessage_window, arrows.alertMessage_okBt, arrows.alertMessage_message) = (help.alertMessage_window, help.alertMessage_okBt, help.alertMessage_message);
+        Engine.Place<windowDestroy>(help.alertMessage_window);
 
         // 4: rankings. Tab 1 (money, window_tab1/myInfo1) is buttonClick's; tabs 2 and 3 here.
         WinTabs(w4, "window1Bt", "window_tab", "window1_explain", "ranking");

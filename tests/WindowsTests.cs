@@ -100,11 +100,11 @@ public class WindowsTests
         using var g = Lobby(("allow_Lv", level));
         g.Click("bt_game3").Click("window3/window1Bt2").Click("window1Bt2_sub" + page);
         Assert.Equal(opens, g.Shown("window_tab2_sub" + Math.Min(page, 4)) && !g.Shown("window_tab2_sub1"));
-        Assert.Equal(!opens, g.Shown("window3/alertMessage_window") && buttonClick.bc.alertWindow_isOpened);
+        Assert.Equal(!opens, g.Shown("TabControler/alertMessage_window") && buttonClick.bc.alertWindow_isOpened);
         if (opens) return;
-        Assert.Equal("화살 패시브를 " + (24 * (page - 1) + 1) + "이상까지 업그레이드 하세요.", g.Text("window3/alertMessage_window/alertMessage_message"));
+        Assert.Equal("화살 패시브를 " + (24 * (page - 1) + 1) + "이상까지 업그레이드 하세요.", g.Text("TabControler/alertMessage_window/alertMessage_message"));
         g.Click("alertMessage_okBt");
-        Assert.False(g.Shown("window3/alertMessage_window") || buttonClick.bc.alertWindow_isOpened);
+        Assert.False(g.Shown("TabControler/alertMessage_window") || buttonClick.bc.alertWindow_isOpened);
     }
 
     [Fact]
