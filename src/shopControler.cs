@@ -14,4 +14,14 @@ public class shopControler : MonoBehaviour {
     {
         shopCon = this;
     }
+
+    /// <summary>
+    /// The free-diamond offer's button: marks the reward, then plays the rewarded video.
+    /// </summary>
+    public void freeDia_Click()
+    {
+        SoundManager.Instance.PlaySound("effect_sound_button");
+        unity_reward_freeDia = true;
+        UnityAdsHelper.unityads.ShowRewardedAd();
+    }
 }
