@@ -55,26 +55,34 @@ public static partial class SceneList
 
         // The shop window: its close button, four tab pages with their tab buttons, and the free
         // diamond offer on the diamond tab.
-        var shop = gut3.ShopWindow = Hidden(Obj("ShopWindow"));
-        Wire(Obj("closeBt", shop), () => shop.SetActive(false));
+        var shop = gut3.ShopWindow = Hidden(Obj("ShopWindow", lobbyMenu.gameObject));
+        Press(Obj("closeBt", shop), () => shop.SetActive(false));
         var shopCon = Engine.Place<shopControler>("shopControler");
         var move = Engine.Place<moveToShopControler>("moveToShopControler");
         move.shop_tab1 = Obj("shop_tab1", shop);
         move.shop_tab2 = Hidden(Obj("shop_tab2", shop));
         move.shop_tab3 = Hidden(Obj("shop_tab3", shop));
         move.shop_tab4 = Hidden(Obj("shop_tab4", shop));
-        Wire(Obj("shop_tabBt1", shop), move.setMoneyMoveTab);
-        Wire(Obj("shop_tabBt2", shop), move.setDiaMoveTab);
-        Wire(Obj("shop_tabBt3", shop), move.setEngenceMoveTab);
-        Wire(Obj("shop_tabBt4", shop), move.setRevMoveTab);
-        Wire(Obj("shop_freeDiaBt", move.shop_tab2), shopCon.freeDia_Click);
-    }
+        Press(Obj("shop_tabBt1", shop), move.setMoneyMoveTab);
+        Press(Obj("shop_tabBt2", shop), move.setDiaMoveTab);
+        Press(Obj("shop_tabBt3", shop), move.setEngenceMoveTab);
+        Press(Obj("shop_tabBt4", shop), move.setRevMoveTab);
+        var titles = new[] { "골드", "보석", "강화석", "진화석" };
+        var tabs = new[] { move.shop_tab1, move.shop_tab2, move.shop_tab3, move.shop_tab4 };
+        for (int i = 0; i < 4; i++) Obj("shop_tab" + (i + 1) + "_title", tabs[i]).AddComponent<Text>().text = titles[i];
+        var freeDia = Obj("shop_freeDiaBt", move.shop_tab2);
+        freeDia.AddComponent<Text>().text = "무료보석 50개";
+        Press(freeDia, shopCon.freeDia_Click);
 
-    /// <summary>A page's own notice popup, hidden, with its text and OK button (the page's script wires it).</summary>
-    static void Alert(GameObject page)
-    {
-        var alert = Hidden(Obj("alertMessage_window", page));
-        Obj("alertMessage_message", alert);
-        Obj("alertMessage_okBt", alert);
+        // A page's own notice popup, hidden, with its text and OK button (the page's script wires it).
+        static void Alert(GameObject page)
+        {
+            var alert = Hidden(Obj("alertMessage_window", page));
+            Obj("alertMessage_message", alert);
+            Obj("alertMessage_okBt", alert);
+        }
+
+        // A button the inspector wired to a handler.
+        static void Press(GameObject go, UnityEngine.Events.UnityAction handler) => go.AddComponent<Button>().onClick.AddListener(handler);
     }
 }

@@ -373,9 +373,9 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						// Unlike the evolve path, an enhance can land on 5, 10, 15 or 20. The
 						// panel then switches to evolve mode, with the gem bar and evolve button
-						// shown. Level 25 fails the outer check only for evolves, so it never
-						// reaches here from an enhance.
-						if (this.intNowLv1 % 5 == 0 && this.intNowLv1 != 0)
+						// shown. An enhance from 24 lands on 25, the top level, which keeps the
+						// enhance layout, as init_pvp's own check does.
+						if (this.intNowLv1 % 5 == 0 && this.intNowLv1 != 0 && this.intNowLv1 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
@@ -726,7 +726,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.txt_window1_buy_tab3_item2.text = "강  화";
 							}
 						}
-						if (this.intNowLv2 % 5 == 0 && this.intNowLv2 != 0)
+						if (this.intNowLv2 % 5 == 0 && this.intNowLv2 != 0 && this.intNowLv2 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
@@ -1073,7 +1073,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.txt_window1_buy_tab3_item3.text = "강  화";
 							}
 						}
-						if (this.intNowLv3 % 5 == 0 && this.intNowLv3 != 0)
+						if (this.intNowLv3 % 5 == 0 && this.intNowLv3 != 0 && this.intNowLv3 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
@@ -1419,7 +1419,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.txt_window1_buy_tab3_item4.text = "강  화";
 							}
 						}
-						if (this.intNowLv4 % 5 == 0 && this.intNowLv4 != 0)
+						if (this.intNowLv4 % 5 == 0 && this.intNowLv4 != 0 && this.intNowLv4 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
@@ -1764,7 +1764,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.txt_window1_buy_tab3_item5.text = "강  화";
 							}
 						}
-						if (this.intNowLv5 % 5 == 0 && this.intNowLv5 != 0)
+						if (this.intNowLv5 % 5 == 0 && this.intNowLv5 != 0 && this.intNowLv5 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
@@ -2114,7 +2114,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.txt_window1_buy_tab3_item6.text = "강  화";
 							}
 						}
-						if (this.intNowLv6 % 5 == 0 && this.intNowLv6 != 0)
+						if (this.intNowLv6 % 5 == 0 && this.intNowLv6 != 0 && this.intNowLv6 != 25)
 						{
 							this.sub_bt_enhence.SetActive(false);
 							this.sub_bt_rev.SetActive(true);
