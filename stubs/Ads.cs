@@ -1,6 +1,7 @@
 // Stand-ins of the ad services (Unity Ads: UnityEngine.Advertisements; Google Mobile Ads: the
 // GoogleMobileAds.Api types that src/GoogleMobileAds lacks). No ad is fetched or drawn: a rewarded
-// video "plays" at once and reports Finished; a banner or interstitial records what was done to it.
+// video "plays" at once and reports Finished (or what a test queued in `next`); a banner or
+// interstitial records what was done to it. Each prints what happened, as the phone would show it.
 using System;
 using System.Collections.Generic;
 
@@ -18,12 +19,16 @@ namespace UnityEngine.Advertisements
         public static bool isSupported => true;
         public static bool isInitialized { get; private set; }
         public static int shown;
+        /// <summary>Results a test queues for the next videos (Skipped, Failed); none queued: Finished.</summary>
+        public static readonly Queue<ShowResult> next = new Queue<ShowResult>();
         public static void Initialize(string gameId, bool testMode) => isInitialized = true;
         public static bool IsReady(string placementId) => true;
         public static void Show(string placementId, ShowOptions showOptions)
         {
             shown++;
-            showOptions?.resultCallback?.Invoke(ShowResult.Finished);
+            var result = next.Count > 0 ? next.Dequeue() : ShowResult.Finished;
+            Debug.Log("rewarded video " + placementId + ": " + result);
+            showOptions?.resultCallback?.Invoke(result);
         }
     }
 }
@@ -54,9 +59,9 @@ namespace GoogleMobileAds.Api
     {
         public bool loaded, shown;
         public BannerView(string adUnitId, AdSize adSize, AdPosition position) { }
-        public void LoadAd(AdRequest request) => loaded = true;
-        public void Show() => shown = true;
-        public void Hide() => shown = false;
+        public void LoadAd(AdRequest request) { loaded = true; UnityEngine.Debug.Log("banner loaded"); }
+        public void Show() { shown = true; UnityEngine.Debug.Log("banner shown"); }
+        public void Hide() { shown = false; UnityEngine.Debug.Log("banner hidden"); }
     }
 
     public class InterstitialAd
@@ -64,8 +69,8 @@ namespace GoogleMobileAds.Api
         public bool loaded;
         public int shows;
         public InterstitialAd(string adUnitId) { }
-        public void LoadAd(AdRequest request) => loaded = true;
+        public void LoadAd(AdRequest request) { loaded = true; UnityEngine.Debug.Log("interstitial loaded"); }
         public bool IsLoaded() => loaded;
-        public void Show() { shows++; loaded = false; }
+        public void Show() { shows++; loaded = false; UnityEngine.Debug.Log("interstitial shown"); }
     }
 }
