@@ -12,6 +12,7 @@ public static partial class SceneList
         var sys = lobbySystem.gameObject;
 
         Engine.Place<UnityAdsHelper>("UnityAdsHelper");
+        Label(Obj("fiver_effect", lobbyFiver.gameObject), "FEVER TIME x5"); // shows while a fever lasts
         Engine.Place<InAppPurchaser>("InAppPurchaser");
 
         // 6: free gems. Its notice is the menu's shared alertMessage_window2 (so the back key,
