@@ -16,7 +16,7 @@ public class ShopTests
     static string Notice => buttonClick.bc.alertMessage_message2.text;
 
     [Fact]
-    public void M12_FreeGemsVideoRaisesTheCountersAndTheOtherButtonShowsItsNotice()
+    public void M12_FreeGemsVideoRaisesTheCountersItsOtherButtonShowsANoticeAndTheShopsVideoPays50()
     {
         using var g = Lobby();
         g.Click("bt_game7").Click("unityadsBt");
@@ -29,6 +29,14 @@ public class ShopTests
         Assert.Equal("업데이트 준비중입니다.", Notice);
         g.Click("alertMessage_okBt2").Click("window6/closeBt");
         Assert.False(g.Shown("window6") || buttonClick.bc.isWindow1Open || buttonClick.bc.alertWindow_isOpened);
+
+        g.Click("bt_game9"); // the upgrade window, whose shortage prompt opens the shop
+        moveToShopControler.moveShopCon.setDiaMoveTab();
+        g.Click("shop_freeDiaBt").Wait(1);
+        Assert.Equal("무료보석 50개를 획득하셨습니다.", Notice);
+        Assert.Equal("50", g.SaveFile["diamond"]);
+        Assert.Equal("2", g.SaveFile["unityShownCnt"]);
+        Assert.False(shopControler.shopCon.unity_reward_freeDia);
         Assert.Empty(Engine.Errors);
     }
 
@@ -138,6 +146,35 @@ public class ShopTests
         }
         using var noads = new Game().Prefs(("isBuyed_noads1", 1), ("isInapp", 1)).Load(0);
         Assert.False(admob.Instance.bannerView.loaded || admob.Instance.bannerView.shown || admob.Instance.interstitial.IsLoaded());
+        Assert.Empty(Engine.Errors);
+    }
+
+    [Theory]
+    [InlineData(ShowResult.Skipped)]
+    [InlineData(ShowResult.Failed)]
+    public void SkippedOrFailedVideosPayNothing(ShowResult result)
+    {
+        using var g = Lobby(("water1_cnt", 0), ("fivertime", 1f), ("fiverCastTime", 1));
+        g.Click("fiver_water1");
+        Advertisement.next.Enqueue(result);
+        g.Click("alertMessage_okBt");
+        Assert.Equal("x0", g.Text("fiver_water1_txt"));
+        Assert.False(Fever.unity_reward_water1);
+        g.Wait(5);
+        long before = Money;
+        Advertisement.next.Enqueue(result);
+        g.Click("alertMessage_okBt").Wait(1);
+        Assert.Equal(before, Money);
+        Assert.False(Fever.unity_reward_fiverGold);
+        g.Click("bt_game9");
+        moveToShopControler.moveShopCon.setDiaMoveTab();
+        Advertisement.next.Enqueue(result);
+        g.Click("shop_freeDiaBt").Wait(1);
+        Assert.Equal(0, (int)GameSystem.gs.diamond);
+        Assert.False(shopControler.shopCon.unity_reward_freeDia);
+        Assert.Equal(0, (int)GameSystem.gs.mission_cnt_now6);
+        Assert.Equal("0", g.SaveFile["unityShownCnt"]);
+        Assert.Equal(result == ShowResult.Failed, g.Shown("alertMessage_window2") && Notice == "영상시청에 실패하였습니다.");
         Assert.Empty(Engine.Errors);
     }
 
