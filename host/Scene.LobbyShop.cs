@@ -43,15 +43,15 @@ public static partial class SceneList
         var offers = Engine.Place<menu_package_popupControler>("menu_package_popupControler");
         offers.package_win1 = win1;
         offers.package_win2 = win2;
-        offers.bt_package1 = Obj("bt_package1", offers.gameObject).AddComponent<Button>();
-        offers.bt_package2 = Obj("bt_package2", offers.gameObject).AddComponent<Button>();
+        offers.bt_package1 = Label(Obj("bt_package1", offers.gameObject), "package 1").AddComponent<Button>();
+        offers.bt_package2 = Label(Obj("bt_package2", offers.gameObject), "package 2").AddComponent<Button>();
         offers.bt_package_close = Label(Obj("bt_package_close", win1), "close package 1").AddComponent<Button>();
         offers.bt_package_close2 = Label(Obj("bt_package_close2", win2), "close package 2").AddComponent<Button>();
 
         var dragonWin = Obj("package_win_dragon", sys);
         var dragon = Engine.Place<draonshopClick>("draonshopClick");
         dragon.package_win1 = dragonWin;
-        dragon.bt_package1 = Obj("dragonBt", sys).AddComponent<Button>();
+        dragon.bt_package1 = Label(Obj("dragonBt", sys), "dragon offer").AddComponent<Button>();
         dragon.bt_package_close = Label(Obj("bt_dragon_close", dragonWin), "close dragon offer").AddComponent<Button>();
         dragon.txt_Dra_Step = Obj("txt_Dra_Step", dragonWin).AddComponent<Text>();
 
