@@ -48,7 +48,13 @@ public class buttonClick : MonoBehaviour {
 
     // 메뉴 버튼 (인스펙터에서 연결)
     public void window1_open() { openWindow(window1); }
-    public void window2_open() { openWindow(window2); }
+    public void window2_open()
+    {
+        openWindow(window2);
+        // 미션 창은 열 때마다 현재 진행도로 갱신 (처음 열 때는 TabControler2.Start가 채움)
+        if (TabControler2.tc2 != null)
+            TabControler2.tc2.initMissionData();
+    }
     public void window3_open() { openWindow(window3); }
     public void window4_open()
     {

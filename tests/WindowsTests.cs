@@ -36,6 +36,8 @@ public class WindowsTests
         Assert.Equal("false", g.SaveFile["isCompleted_Mission[0]"]);
         g.Click("window2/closeBt");
         Assert.False(g.Shown("window2") || buttonClick.bc.isWindow1Open);
+        g.Tap().Wait(1).Click("bt_game2"); // reopened, the window shows the counter as it is now
+        Assert.Equal("301/1000", g.Text("score[0]"));
         Assert.Empty(Engine.Errors);
     }
 
