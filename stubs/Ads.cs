@@ -18,14 +18,12 @@ namespace UnityEngine.Advertisements
     {
         public static bool isSupported => true;
         public static bool isInitialized { get; private set; }
-        public static int shown;
         /// <summary>Results a test queues for the next videos (Skipped, Failed); none queued: Finished.</summary>
         public static readonly Queue<ShowResult> next = new Queue<ShowResult>();
         public static void Initialize(string gameId, bool testMode) => isInitialized = true;
         public static bool IsReady(string placementId) => true;
         public static void Show(string placementId, ShowOptions showOptions)
         {
-            shown++;
             var result = next.Count > 0 ? next.Dequeue() : ShowResult.Finished;
             Debug.Log("rewarded video " + placementId + ": " + result);
             showOptions?.resultCallback?.Invoke(result);
@@ -37,12 +35,10 @@ namespace GoogleMobileAds.Api
 {
     public class AdRequest
     {
-        public readonly List<string> testDevices = new List<string>();
-
         public class Builder
         {
             readonly AdRequest request = new AdRequest();
-            public Builder AddTestDevice(string deviceId) { request.testDevices.Add(deviceId); return this; }
+            public Builder AddTestDevice(string deviceId) => this;
             public AdRequest Build() => request;
         }
     }
