@@ -470,6 +470,7 @@ public class GameSystem : MonoBehaviour {
                     FiverTime_controler.fiver.water1Clk = false;
                     FiverTime_controler.fiver.water2Clk = false;
                     FiverTime_controler.fiver.water3Clk = false;
+                    FiverTime_controler.fiver.fiverBonusGold = false;
                     FiverTime_controler.fiver.alertMessage_window.SetActive(false);
                 }
 

@@ -73,6 +73,7 @@ public class allow_pvp : MonoBehaviour
 				PvpScene.pvpscne.RewardWindow.SetActive(true);
 				PvpScene.pvpscne.gameRewardDia.text = "+0개";
 				PvpScene.pvpscne.gameRewardScore.text = "+0점";
+				StartCoroutine (setMyinfo ());
 			}else if (me_attacked.m_at.enery_Bar.GetComponent<Slider>().value > enemy_attacked.e_at.enery_Bar.GetComponent<Slider>().value) {
 				enemy_attacked.e_at.isAlive = false;
 				SoundManager.Instance.PlaySound("effect_sound_pvpDie2");
@@ -86,7 +87,6 @@ public class allow_pvp : MonoBehaviour
 				StartCoroutine(allow_pvp.aw_pvp.archerMeDeadCut());
 				StartCoroutine(me_attacked.m_at.timeDelay());
 			}
-			StartCoroutine (setMyinfo ());
 		}
 
 		if (!isGameover)

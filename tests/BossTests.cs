@@ -145,6 +145,7 @@ public class BossTests : IDisposable
         Assert.Equal(score, g.Text("gameRewardScore"));
         Assert.True(g.Shown("pvp_quit_bt"));
         Assert.Equal(1, g.Log.Count(l => l == "Timer Over"));
+        Assert.Equal(window == "pvp_draw_window", g.Log.Contains("draw setMyinfo")); // a win or a loss uploads from its own side
         Assert.Empty(Engine.Errors);
     }
 

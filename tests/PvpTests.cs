@@ -189,11 +189,11 @@ public class PvpTests : IDisposable
             Assert.Equal(("0", "10"), (g.SaveFile["myInfo_PVPpoint"], g.SaveFile["diamond"]));
             Assert.Equal("20", g.Text("timer"));
         }
-        using var tough = Enter(New());
+        using var tough = Enter(New(("isBuyed_pvp1", 1), ("pvp_key", 3)));
         tough.Script<PvpScene>().enemyInfo_PVPhp = 100000;
-        tough.Wait(21);
-        Assert.True(tough.Shown("pvp_lose_window"));
-        Assert.True(Bar("archer_me") < Bar("archer_enemy"));
+        tough.Wait(22); // the lost side's upload alone starts the automatic rematch
+        Assert.Equal(new[] { "Timer Over", "setMyinfo", "pvp go!" }, tough.Log.Where(l => l is "Timer Over" or "setMyinfo" or "draw setMyinfo" or "pvp go!"));
+        Assert.Equal(("2", "-5점"), (tough.SaveFile["pvp_key"], tough.Script<PvpScene>().gameRewardScore.text));
     }
 
     [Fact]

@@ -179,14 +179,14 @@ public class ShopTests
     }
 
     [Fact]
-    public void FeverGold_PackGold2MultipliesBy100_CancelPaysNothing()
+    public void BackOnTheFeverGoldPromptLeavesNoGoldOwedToTheNextVideo()
     {
-        using var g = Lobby(("fivertime", 1f), ("fiverCastTime", 1), ("isBuyed_pack_gold2", 1), ("allow_Lv", 5), ("archerPassive_Lv", 3));
-        g.Wait(5);
-        Assert.Contains("31200000  무료골드", g.Text("alertMessage_message")); // 312000 × 100
+        using var g = Lobby(("fivertime", 1f), ("fiverCastTime", 1), ("water1_cnt", 0));
+        g.Wait(5).Back();
+        Assert.False(g.Shown("alertMessage_window") || Fever.fiverBonusGold);
         long before = Money;
-        g.Click("alertMessage_cancleBt").Wait(1);
+        g.Click("fiver_water1").Click("alertMessage_okBt").Wait(1);
+        Assert.Equal("x1", g.Text("fiver_water1_txt"));
         Assert.Equal(before, Money);
-        Assert.False(g.Shown("alertMessage_window") || g.Shown("fiver_exit_message") || Fever.fiverBonusGold);
     }
 }
