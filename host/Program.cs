@@ -1,6 +1,6 @@
 // The start: does the engine's part for the game's scripts. Starts the stand-in game server (unless
 // GAME_SERVER is set), loads scene 0, and plays the typed commands from standard input:
-// tap [X Y], click NAME, type NAME TEXT, back, wait SECONDS, screen, quit.
+// tap [X Y], click NAME, type NAME TEXT, back, wait SECONDS, offline, online, screen, quit.
 using System;
 using System.Globalization;
 using System.Threading;
@@ -38,6 +38,8 @@ public static class Program
                 case "type": refused = p.Length < 2 ? "type NAME TEXT" : Engine.Type(p[1], p.Length > 2 ? p[2] : ""); break;
                 case "back": Engine.Back(); Engine.Frame(); break;
                 case "wait": Engine.Run(p.Length > 1 ? float.Parse(p[1]) : 1f); break;
+                case "offline": Environment.SetEnvironmentVariable("GAME_OFFLINE", "1"); break;
+                case "online": Environment.SetEnvironmentVariable("GAME_OFFLINE", null); break;
                 case "screen": foreach (var s in Engine.Screen()) Console.WriteLine("  " + s); break;
                 case "quit": Engine.QuitRequested = true; break;
                 default: refused = "unknown command: " + p[0]; break;
