@@ -36,7 +36,7 @@ public class SoundManager : MonoBehaviour {
         foreach (string soundName in soundNames)
         {
             AudioSource source = gameObject.AddComponent<AudioSource>();
-            source.clip = new AudioClip { name = soundName };
+            source.clip = Resources.Load<AudioClip>(soundName);
             source.loop = soundName.StartsWith("bgm");
             sources[soundName] = source;
         }

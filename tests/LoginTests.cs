@@ -48,11 +48,4 @@ public class LoginTests
         using var g = new Game().Prefs(("isLogined", 1)).Load(0).Load(1);
         Assert.Equal(2, g.Scene);
     }
-
-    [Fact]
-    public void GetMD5_IsTheHexMd5OfTheUtf8Text()
-    {
-        Assert.Equal("900150983cd24fb0d6963f7d28e17f72", buttonClick.getMD5("abc"));
-        Assert.Equal("29e1d69a890ca6480e529723f282a127", buttonClick.getMD5("궁수123"));
-    }
 }

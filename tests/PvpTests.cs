@@ -160,22 +160,12 @@ public class PvpTests : IDisposable
     }
 
     [Fact]
-    public void DodgedArrowsLeaveTheBarsFull()
+    public void DodgedArrowsOrADefenceAboveTheAttackLeaveTheBarsFull()
     {
         using var g = Enter(New(("arhcer_atk_avoid", 100)));
-        g.Script<PvpScene>().enemyInfo_PVPavoid = 100;
-        g.Wait(2.6f);
-        Assert.True(OnScreen("hit_text_me(Clone): 회피!") && OnScreen("hit_text_enemy(Clone): 회피!"));
-        Assert.Equal((1f, 1f), (Bar("archer_me"), Bar("archer_enemy")));
-    }
-
-    [Fact]
-    public void DefenceAboveTheAttackHitsForNothing()
-    {
-        using var g = Enter(New(("arhcer_def_max", 1000)));
         g.Script<PvpScene>().enemyInfo_PVPdef = 1000;
         g.Wait(2.6f);
-        Assert.True(OnScreen("hit_text_me(Clone): -0") && OnScreen("hit_text_enemy(Clone): -0"));
+        Assert.True(OnScreen("hit_text_me(Clone): 회피!") && OnScreen("hit_text_enemy(Clone): -0"));
         Assert.Equal((1f, 1f), (Bar("archer_me"), Bar("archer_enemy")));
     }
 

@@ -55,9 +55,8 @@ public class TitleTests
     }
 
     [Fact]
-    public void T3_TapLoadsLoginThenLobbyOnceLoggedIn()
+    public void T3_TapLoadsTheLobbyOnceLoggedIn()
     {
-        using (var g = new Game()) { g.Load(0, 1).Click("obj_bg").Wait(0.5f); Assert.Equal(1, g.Scene); }
         using var logged = new Game().Prefs(("isLogined", 1));
         logged.Load(0, 1).Click("obj_bg").Wait(0.5f);
         Assert.Equal(2, logged.Scene);

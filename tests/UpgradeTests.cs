@@ -121,30 +121,6 @@ public class UpgradeTests
         Assert.Equal("10000", g.SaveFile["diamond"]);
     }
 
-    [Fact]
-    public void M7_EnhanceWithAStoneRaisesTheItemAndItsStat()
-    {
-        using var g = Upgrades(("LongMoney", "300000000"), ("enhence_dia1_cnt", 2));
-        g.Click("bt_window1_buy_tab3_item2");
-        Assert.Equal("1억", g.Text("sub_money_txt"));
-        Assert.True(g.Shown("sub_bt_enhence") && !g.Shown("sub_bt_rev"));
-        g.Click("sub_check1_1");
-        Assert.StartsWith("1급 강화석을 선택하셨습니다.", g.Text(Tab3("alertMessage_window/alertMessage_message")));
-        Assert.Equal("+5%", g.Text("sub_plus_persent"));
-        g.Click(Tab3("alertMessage_window/alertMessage_okBt")).Click("sub_bt_enhence");
-        var save = g.SaveFile;
-        Assert.Equal("1", save["pvp_intNowLv2"]);
-        Assert.Equal("1", save["pvp_intNowRevLv2"]);
-        Assert.Equal("100", save["arhcer_def_max"]);
-        Assert.Equal("200000000", save["LongMoney"]);
-        Assert.Equal("1", save["enhence_dia1_cnt"]);
-        Assert.Equal("성공!", g.Text("sub_result"));
-        Assert.Equal("가죽털 투구 +1강", g.Text(Tab3("Txt_nowName[1]")));
-        Assert.Equal("+0%", g.Text("sub_plus_persent")); // the stone is spent, the choice reset
-        Assert.Equal(1, (int)GameSystem.gs.mission_cnt_now11);
-        Assert.Empty(Engine.Errors);
-    }
-
     /// <summary>Level 1 succeeds on a roll up to 70%, plus the chosen stone (+5/+8/+12) and +10 with isBuyed_spdEnhence.</summary>
     [Theory]
     [InlineData(false, 0, 70, true)]

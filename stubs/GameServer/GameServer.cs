@@ -69,23 +69,11 @@ public class GameServer : IDisposable
     public static GameServer Start()
     {
         var server = new GameServer();
-        for (int attempt = 1; ; attempt++)
-        {
-            int port = FreePort();
-            var l = new HttpListener();
-            l.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            try
-            {
-                l.Start();
-                server.listener = l;
-                server.BaseUrl = "http://127.0.0.1:" + port;
-                break;
-            }
-            catch (HttpListenerException) when (attempt < 5)
-            {
-                l.Close(); // the port was taken in between: try another
-            }
-        }
+        int port = FreePort();
+        server.listener = new HttpListener();
+        server.listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+        server.listener.Start();
+        server.BaseUrl = "http://127.0.0.1:" + port;
         new Thread(server.Serve) { IsBackground = true, Name = "GameServer" }.Start();
         return server;
     }
@@ -256,15 +244,11 @@ public class GameServer : IDisposable
             ?? throw new InvalidOperationException("coupons.txt is not embedded in " + assembly.GetName().Name);
         var result = new Dictionary<string, Coupon>(StringComparer.OrdinalIgnoreCase);
         using var reader = new StreamReader(assembly.GetManifestResourceStream(resource)!, Encoding.UTF8);
-        int number = 0;
         for (string? line = reader.ReadLine(); line != null; line = reader.ReadLine())
         {
-            number++;
             line = line.Trim();
             if (line.Length == 0 || line.StartsWith("#")) continue;
             string[] f = line.Split(',');
-            if (f.Length != 5 || f.Any(s => s.Trim().Length == 0))
-                throw new FormatException("coupons.txt line " + number + ": expected code,userID,message,contents,amount");
             result[f[0].Trim()] = new Coupon { UserId = f[1].Trim(), Message = f[2].Trim(), Contents = f[3].Trim(), Amount = f[4].Trim() };
         }
         return result;

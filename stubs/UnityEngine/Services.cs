@@ -117,8 +117,6 @@ namespace UnityEngine
             request = client.GetStringAsync(server.TrimEnd('/') + u.PathAndQuery);
         }
 
-        public bool isDone => request == null || request.IsCompleted;
-
         internal void Wait()
         {
             try { request?.Wait(); }
@@ -126,7 +124,6 @@ namespace UnityEngine
         }
 
         public string text { get { Wait(); return failure == null ? request.Result : ""; } }
-        public string error { get { Wait(); return failure; } }
 
         public static string EscapeURL(string s) => System.Net.WebUtility.UrlEncode(s);
     }
@@ -140,6 +137,14 @@ namespace UnityEngine
         {
             if (!cache.TryGetValue(path, out var go)) cache[path] = go = Engine.Prefab(new GameObject(path));
             return go;
+        }
+
+        /// <summary>Missing art: a blank placeholder of the asked type, named as asked.</summary>
+        public static T Load<T>(string path) where T : Object
+        {
+            var o = (T)Activator.CreateInstance(typeof(T));
+            o.name = path;
+            return o;
         }
     }
 }

@@ -60,11 +60,11 @@ namespace UnityEngine
         public Vector2 position { get; internal set; }
     }
 
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum TouchPhase { Began }
     public enum SystemLanguage { English, Korean }
-    public enum RuntimePlatform { Android, IPhonePlayer, WindowsEditor }
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum KeyCode { None, Escape }
+    public enum RuntimePlatform { Android }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
+    public enum KeyCode { Escape }
 
     public static class Mathf
     {

@@ -41,7 +41,7 @@ namespace UnityEngine.UI
     public class Selectable : Behaviour
     {
         public bool interactable { get; set; } = true;
-        public Image image { get => GetComponent<Image>(); set { } }
+        public Image image => GetComponent<Image>();
     }
 
     public class Button : Selectable
