@@ -103,7 +103,7 @@ namespace UnityEngine
     }
 
     /// <summary>A real HTTP GET. The scheme and host of the code's URL are replaced by GAME_SERVER.</summary>
-    public class WWW
+    public class WWW : IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(10) };
         readonly Task<string> request;
@@ -124,6 +124,12 @@ namespace UnityEngine
         }
 
         public string text { get { Wait(); return failure == null ? request.Result : ""; } }
+
+        /// <summary>Null, or why the request failed (no answer, or an HTTP error status).</summary>
+        public string error { get { Wait(); return failure; } }
+
+        /// <summary>Nothing native to release here: the client is shared.</summary>
+        public void Dispose() { }
 
         public static string EscapeURL(string s) => System.Net.WebUtility.UrlEncode(s);
     }
