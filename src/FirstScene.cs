@@ -376,9 +376,15 @@ public class FirstScene : MonoBehaviour {
         
         Debug.Log("version-->" + selectRequest.text);
 
-        // The response is expected to be a bare integer. Non-numeric text throws here, ending the
-        // coroutine with the window left as it was.
-        int serverVer = System.Convert.ToInt32(selectRequest.text);
+        // The response is expected to be a bare integer. A failed request or non-numeric text gives
+        // the internet alert and ends the coroutine with the window left as it was.
+        int serverVer;
+        if (!int.TryParse(selectRequest.text, out serverVer))
+        {
+            Debug.Log("인터넷 연결 상태를 확인해 주세요.");
+            SoundManager.Instance.PlaySound("effect_sound_alert");
+            yield break;
+        }
 
         // An equal version counts as current.
         if(nowStoreVer >= serverVer)
@@ -407,7 +413,13 @@ public class FirstScene : MonoBehaviour {
 
         Debug.Log("version-->" + selectRequest.text);
 
-        int serverVer = System.Convert.ToInt32(selectRequest.text);
+        int serverVer;
+        if (!int.TryParse(selectRequest.text, out serverVer))
+        {
+            Debug.Log("인터넷 연결 상태를 확인해 주세요.");
+            SoundManager.Instance.PlaySound("effect_sound_alert");
+            yield break;
+        }
 
         if (nowStoreVer >= serverVer)
         {

@@ -248,6 +248,13 @@ public class PvpScene : MonoBehaviour {
 
         string[] stringSeparators = new string[] { "\n" };
         string[] lines = selectMyInfoRequest.text.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+        if (lines.Length == 0)
+        {
+            Debug.Log("인터넷 연결 상태를 확인해 주세요.");
+            SoundManager.Instance.PlaySound("effect_sound_alert");
+            pvp_box_internet.SetActive(true);
+            yield break;
+        }
 
         string[] _parts = lines[0].Split(',');
 
@@ -314,6 +321,13 @@ public class PvpScene : MonoBehaviour {
         yield return selectEnemyInfoRequest;
 
         string[] _parts = selectEnemyInfoRequest.text.Split(',');
+        if (_parts.Length < 14)
+        {
+            Debug.Log("인터넷 연결 상태를 확인해 주세요.");
+            SoundManager.Instance.PlaySound("effect_sound_alert");
+            pvp_box_internet.SetActive(true);
+            yield break;
+        }
 
         enemyInfo_PVPid = (ObscuredString)(_parts[0] + string.Empty);
         enemyInfo_PVPdegree = (ObscuredInt)Convert.ToInt32(_parts[1] + string.Empty);

@@ -197,14 +197,21 @@ public class PvpTests : IDisposable
     }
 
     [Fact]
-    public void AnEmptyReplyStartsNoMatchAndLeavesMyRankLine()
+    public void AnEmptyOrFailedReplyStartsNoMatchShowsTheInternetBoxAndLeavesMyRankLine()
     {
         using var g = Enter(New(("gameID", "")));
-        Assert.Contains(Engine.Errors, e => e.StartsWith("IndexOutOfRangeException"));
+        Assert.True(g.Shown("pvp_box_internet"));
+        Assert.Empty(Engine.Errors);
         Assert.Equal("", g.Text("timer"));
         Assert.False(g.SaveFile.ContainsKey("myInfo_PVPpoint"));
         g.Click("pvp_rank_info_bt3").Wait(0.2f);
         Assert.Equal("cpu_master", g.Text("txt_rank_id_[0]"));
         Assert.Equal("", g.Text("txt_my_rank_id_"));
+        Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:1");
+        var pvp = g.Script<PvpScene>();
+        pvp.StartCoroutine(pvp.get_enemyInfo(1));
+        g.Wait(0.2f);
+        Assert.DoesNotContain(Engine.Errors, e => e.Contains("get_enemyInfo"));
+        Assert.Equal(("", ""), (g.Text("timer"), g.Text("enemyId")));
     }
 }

@@ -63,7 +63,7 @@ public class TitleTests
     }
 
     [Fact]
-    public void T3_OutdatedOrOfflineTapStays()
+    public void T3_OutdatedOfflineOrFailedTapStays()
     {
         using var g = new Game();
         Environment.SetEnvironmentVariable("GAME_STORE_VERSION", "90");
@@ -75,5 +75,11 @@ public class TitleTests
         g.Click("obj_bg").Wait(0.5f);
         Assert.Equal(0, g.Scene);
         Assert.Equal(checks, g.Log.FindAll(l => l == "chkStoreVersion()").Count);
+        Environment.SetEnvironmentVariable("GAME_OFFLINE", null);
+        Environment.SetEnvironmentVariable("GAME_SERVER", "http://127.0.0.1:1");
+        g.Click("obj_bg").Wait(0.5f);
+        Assert.Equal(0, g.Scene);
+        Assert.Contains("인터넷 연결 상태를 확인해 주세요.", g.Log);
+        Assert.Empty(Engine.Errors);
     }
 }
