@@ -241,7 +241,7 @@ public class PvpScene : MonoBehaviour {
         Debug.Log("get_myInfo");
 
         ObscuredString strID = (ObscuredString)ObscuredPrefs.GetString("gameID");
-        ObscuredString esStrID = (ObscuredString)Uri.EscapeUriString((string)strID);
+        ObscuredString esStrID = (ObscuredString)Uri.EscapeDataString((string)strID);
         WWW selectMyInfoRequest = new WWW("http://pvp.example/allow_rank_myPvpInfo.php?id=" + esStrID + "");
 
         yield return selectMyInfoRequest;
@@ -312,7 +312,7 @@ public class PvpScene : MonoBehaviour {
         Debug.Log("get_pvpUserInfo");
 
         string strID = ObscuredPrefs.GetString("gameID");
-        string esStrID = Uri.EscapeUriString(strID);
+        string esStrID = Uri.EscapeDataString(strID);
         string esGrade = Uri.EscapeUriString(grade + string.Empty);
         string Key = buttonClick.getMD5(strID + grade + string.Empty);
         string mCurRan = Uri.EscapeUriString(myCurrntRank);

@@ -158,7 +158,7 @@ public class TabControler4 : MonoBehaviour
     {
         string strID = ObscuredPrefs.GetString("gameID");
         string strArcherPassive_Lv = "" + ObscuredPrefs.GetInt("archerPassive_Lv");
-        string esStrID = Uri.EscapeUriString(strID);
+        string esStrID = Uri.EscapeDataString(strID);
         string esArcherPassive_Lv = Uri.EscapeUriString(strArcherPassive_Lv);
         string Key = buttonClick.getMD5(strID + strArcherPassive_Lv);
         WWW insertRequest = new WWW("http://rank-server.example/archer_allow_rank_insert2.php?id=" + esStrID + "&archer_lv=" + esArcherPassive_Lv + "&Key=" + Key);
@@ -196,7 +196,7 @@ public class TabControler4 : MonoBehaviour
     public IEnumerator Rank_my_select2()
     {
         string strID = ObscuredPrefs.GetString("gameID");
-        string esStrID = Uri.EscapeUriString(strID);
+        string esStrID = Uri.EscapeDataString(strID);
         WWW selectMyRequest = new WWW("http://rank-server.example/allow_my_rank_select2.php?id=" + esStrID);
         yield return selectMyRequest;
         string[] stringSeparators = new string[] { "," }; //결과 리턴은 " , " ,로  리턴되기 때문에 그에 맞게 자른다.
@@ -213,7 +213,7 @@ public class TabControler4 : MonoBehaviour
     {
         string strID = ObscuredPrefs.GetString("gameID");
         string strAllowPassive_Lv = "" + ObscuredPrefs.GetInt("allow_Lv");
-        string esStrID = Uri.EscapeUriString(strID);
+        string esStrID = Uri.EscapeDataString(strID);
         string esAllow_Lv = Uri.EscapeUriString(strAllowPassive_Lv);
         string Key = buttonClick.getMD5(strID + strAllowPassive_Lv);
         WWW insertRequest = new WWW("http://rank-server.example/archer_allow_rank_insert3.php?id=" + esStrID + "&allow_lv=" + esAllow_Lv + "&Key=" + Key);
@@ -251,7 +251,7 @@ public class TabControler4 : MonoBehaviour
     public IEnumerator Rank_my_select3()
     {
         string strID = ObscuredPrefs.GetString("gameID");
-        string esStrID = Uri.EscapeUriString(strID);
+        string esStrID = Uri.EscapeDataString(strID);
         WWW selectMyRequest = new WWW("http://rank-server.example/allow_my_rank_select3.php?id=" + esStrID);
         yield return selectMyRequest;
         string[] stringSeparators = new string[] { "," }; //결과 리턴은 " , " ,로  리턴되기 때문에 그에 맞게 자른다.

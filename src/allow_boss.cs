@@ -362,7 +362,7 @@ public class allow_boss : MonoBehaviour {
 	public IEnumerator setMyinfo(){
 		Debug.Log("draw setMyinfo");
 		string strID = ObscuredPrefs.GetString("gameID");
-		string esStrID = System.Uri.EscapeUriString(strID);
+		string esStrID = System.Uri.EscapeDataString(strID);
 
 		int intPet1 = ObscuredPrefs.GetInt("pet1_cnt");
 		string strPet1 = System.Uri.EscapeUriString(intPet1+"");

@@ -289,7 +289,7 @@ public class allow_pvp : MonoBehaviour
 	public IEnumerator setMyinfo() {
 		UnityEngine.Debug.Log ("draw setMyinfo");
 		string strID = ObscuredPrefs.GetString("gameID");
-		string esStrID = Uri.EscapeUriString(strID);
+		string esStrID = Uri.EscapeDataString(strID);
 		int intPet1 = ObscuredPrefs.GetInt ("pet1_cnt");
 		string strPet1 = Uri.EscapeUriString(intPet1 + "");
 		int intPet2 = ObscuredPrefs.GetInt ("pet1_2_cnt");

@@ -344,7 +344,7 @@ public class enemy_attacked : MonoBehaviour
     {
         Debug.Log("setMyinfo");
         string strID = ObscuredPrefs.GetString("gameID");
-        string esStrID = System.Uri.EscapeUriString(strID);
+        string esStrID = System.Uri.EscapeDataString(strID);
 
         int intMyInfo_PVPdegree = ObscuredPrefs.GetInt("myInfo_PVPdegree");
         int intEnemyInfo_PVPdegree = ObscuredPrefs.GetInt("enemyInfo_PVPdegree");

@@ -279,7 +279,7 @@ public class me_attacked : MonoBehaviour {
 		Debug.Log ("setMyinfo");
 		//INSERT
 		ObscuredString strID = ObscuredPrefs.GetString("gameID");
-		ObscuredString esStrID =  Uri.EscapeUriString(strID);
+		ObscuredString esStrID =  Uri.EscapeDataString(strID);
 
 		int intPet1 = ObscuredPrefs.GetInt ("pet1_cnt");
 		string strPet1 = Uri.EscapeUriString(intPet1+"");

@@ -187,7 +187,7 @@ public class pvp_infoButton : MonoBehaviour
     {
         string strID = ObscuredPrefs.GetString("gameID");
 
-        var esStrID = Uri.EscapeUriString(strID);
+        var esStrID = Uri.EscapeDataString(strID);
 
         WWW selectMyRequest = new WWW("http://archer-game.example/archer_pvp_my_rank_select.php?id=" + esStrID);
         yield return selectMyRequest;
@@ -206,7 +206,7 @@ public class pvp_infoButton : MonoBehaviour
     public IEnumerator get_pvp_reward()
     {
         string strID = ObscuredPrefs.GetString("gameID");
-        var esStrID = Uri.EscapeUriString(strID);
+        var esStrID = Uri.EscapeDataString(strID);
 
         WWW getPvpRewardRequest = new WWW("http://archer-game.example/archer_pvp_get_reward.php?id=" + esStrID);
         yield return getPvpRewardRequest;
