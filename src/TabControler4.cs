@@ -201,6 +201,7 @@ public class TabControler4 : MonoBehaviour
         yield return selectMyRequest;
         string[] stringSeparators = new string[] { "," }; //결과 리턴은 " , " ,로  리턴되기 때문에 그에 맞게 자른다.
         string[] lines = selectMyRequest.text.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+        if (lines.Length < 3) yield break;
 
         txt_my_rank_no2.text = lines[0];
         txt_my_rank_id2.text = lines[1];
@@ -256,6 +257,7 @@ public class TabControler4 : MonoBehaviour
         yield return selectMyRequest;
         string[] stringSeparators = new string[] { "," }; //결과 리턴은 " , " ,로  리턴되기 때문에 그에 맞게 자른다.
         string[] lines = selectMyRequest.text.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+        if (lines.Length < 3) yield break;
 
         txt_my_rank_no3.text = lines[0];
         txt_my_rank_id3.text = lines[1];

@@ -40,7 +40,8 @@ public class getRank : MonoBehaviour {
 
 		Debug.Log (gameIdText.text+" 가 입력됨");
 		// The server answers "false" when the nickname is not yet taken, so "false" means success
-		// here; "true" means a duplicate, anything else is treated as empty input.
+		// here; "true" means a duplicate, a failed request a connection problem, and anything else
+		// is treated as empty input.
 		if (loginRequest.text == "false") {
 			Debug.Log(gameIdText.text+ "님 환영합니다!!");
 			ObscuredPrefs.SetInt ("isLogined", 1);
@@ -50,6 +51,8 @@ public class getRank : MonoBehaviour {
 		} else if (loginRequest.text == "true" ) {
 			Debug.Log("중복된 닉네임입니다!");
 
+		}else if (loginRequest.error != null) {
+			Debug.Log("인터넷 연결 상태를 확인해 주세요.");
 		}else{
 			Debug.Log("닉네임을 입력하세요");
 		

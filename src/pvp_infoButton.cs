@@ -194,6 +194,7 @@ public class pvp_infoButton : MonoBehaviour
         Debug.Log("pvp_my_rank_select!!!!!!!!!!!!!!!!!!!!!!!!!" + selectMyRequest.text);
         string[] stringSeparators = new string[] { "\n" };
         string[] lines = selectMyRequest.text.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+        if (lines.Length == 0) yield break;
 
         string[] _parts = lines[0].Split(',');
         txt_my_rank_no_.text = _parts[0];
@@ -213,7 +214,9 @@ public class pvp_infoButton : MonoBehaviour
 
         string[] stringSeparators = new string[] { "\n" };
         string[] lines = getPvpRewardRequest.text.Split(stringSeparators, StringSplitOptions.RemoveEmptyEntries);
+        if (lines.Length == 0) yield break;
         string[] _parts = lines[0].Split(',');
+        if (_parts.Length < 3) yield break;
         string str_pvp_getReward = _parts[0];
         string str_pvp_reward_rank = _parts[1];
         string str_pvp_reward = _parts[2];
