@@ -337,7 +337,7 @@ public class PvpScene : MonoBehaviour {
         enemyInfo_PVParcherLv = (ObscuredInt)Convert.ToInt32(_parts[5] + string.Empty);
         enemyInfo_PVPallowLv = (ObscuredInt)Convert.ToInt32(_parts[6] + string.Empty);
         enemyInfo_PVPdef = (ObscuredInt)Convert.ToInt32(_parts[7] + string.Empty);
-        enemyInfo_PVPspdAk = (ObscuredFloat)float.Parse(_parts[8] + string.Empty);
+        enemyInfo_PVPspdAk = (ObscuredFloat)float.Parse(_parts[8] + string.Empty, System.Globalization.CultureInfo.InvariantCulture);
         enemyInfo_PVPavoid = (ObscuredInt)Convert.ToInt32(_parts[9] + string.Empty);
         enemyInfo_PVPpass = (ObscuredInt)Convert.ToInt32(_parts[10] + string.Empty);
         enemyInfo_PVPattack = (ObscuredInt)Convert.ToInt32(_parts[11] + string.Empty);

@@ -66,7 +66,7 @@ public class enemy_attacked : MonoBehaviour
         if (allow_pvp.isGameover)
             return;
         enemyHP_max = (int)PvpScene.pvpscne.enemyInfo_PVPhp;
-        enemyHP_now = enemyHP_max;
+        enemyHP_now = enemyHP_max * enery_Bar.GetComponent<Slider>().value;
         float tmp_tegrat_y = Random.Range(-2.7f, -0.3f); //피의 위치
         float tmp_bullet_x = Random.Range(7.75f, 8.35f); //총알 x로딩
         float tmp_bullet_y = Random.Range(8.0f, 8.1f);
@@ -319,7 +319,7 @@ public class enemy_attacked : MonoBehaviour
         float time = 0.5f;
         iTween.FadeTo(obj, iTween.Hash("a", 0f, "time", time, "delay", 0.5f, "easetype",
             "easeOutBounce", "oncomplete", "AnimationFinishCollisionTree", "oncompletetarget", obj));
-        Destroy(obj, time);
+        Destroy(obj, 0.5f + time);
         obj = null;
     }
 

@@ -251,7 +251,7 @@ public class me_attacked : MonoBehaviour {
 	void desText (GameObject obj) {
 		float desTime = 0.5f;
 		iTween.FadeTo(obj,iTween.Hash("a", 0f, "time", desTime,"delay",0.5f, "easetype", "easeOutBounce", "oncomplete", "AnimationFinishCollisionTree", "oncompletetarget", obj)); 
-		Destroy (obj, desTime);
+		Destroy (obj, 0.5f + desTime);
 		obj = null;
 	}
 
