@@ -370,7 +370,7 @@ public class FirstScene : MonoBehaviour {
     {
         Debug.Log("chkStoreVersion()");
 
-        WWW selectRequest = new WWW("http://version-check.example/archer_chk_store_version.php");
+        using WWW selectRequest = new WWW("http://version-check.example/archer_chk_store_version.php");
 
         yield return selectRequest;
         
@@ -407,7 +407,7 @@ public class FirstScene : MonoBehaviour {
     {
         Debug.Log("chkStoreVersion()");
 
-        WWW selectRequest = new WWW("http://version-check.example/archer_chk_store_version.php");
+        using WWW selectRequest = new WWW("http://version-check.example/archer_chk_store_version.php");
 
         yield return selectRequest;
 

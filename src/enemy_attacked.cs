@@ -593,7 +593,7 @@ public class enemy_attacked : MonoBehaviour
 
         string strMyAtkSpeed = System.Uri.EscapeUriString("" + ObscuredPrefs.GetFloat("arhcer_atk_apeed"));
 
-        WWW insertSetMyInfo = new WWW("http://pvp-rank.example/archer_allow_rank_myPvpInfoSetInsert4.php?" +
+        using WWW insertSetMyInfo = new WWW("http://pvp-rank.example/archer_allow_rank_myPvpInfoSetInsert4.php?" +
             "id=" + esStrID +
             "&pvp_degree=" + strMyInfo_PVPdegree +
             "&pvp_point=" + strMyInfo_PVPpoint +

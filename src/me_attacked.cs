@@ -378,7 +378,7 @@ public class me_attacked : MonoBehaviour {
 		ObscuredString strMyAtkSpeed = Uri.EscapeUriString ("" + ObscuredPrefs.GetFloat ("arhcer_atk_apeed"));
 
 
-		WWW insertSetMyInfo = new WWW ("http://archer-rank.example/archer_allow_rank_myPvpInfoSetInsert4.php?id=" + esStrID +
+		using WWW insertSetMyInfo = new WWW ("http://archer-rank.example/archer_allow_rank_myPvpInfoSetInsert4.php?id=" + esStrID +
 			"&pvp_degree=" + strMyInfo_PVPdegree + "&pvp_point=" + strMyInfo_PVPpoint + 
 			"&def_max=" + strMydef + "&hp_max=" + strMyhp + "&speed_attack=" + strMyAtkSpeed + "&pvp_avoid=" + strMyAtkAvoid + "&pvp_pass=" + strMyAtkpass + "&pvp_attack=" + strMyAtkPower + 
 			"&pet1_lv=" + strPet1 + "&pet2_lv=" + strPet2 + "&Key=" + Key);
