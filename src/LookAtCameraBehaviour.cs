@@ -11,13 +11,13 @@ public class LookAtCameraBehaviour : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-		// Camera.current can be null, and the frame is skipped when it is.
-		if(Camera.current == null)
+		// Camera.main is null while no camera is tagged MainCamera, and the frame is skipped then.
+		if(Camera.main == null)
 		{
 			return;
 		}
 
 		// Keeping the object's own y turns it only around the vertical axis, so it never tilts.
-		transform.LookAt(new Vector3(Camera.current.transform.position.x, transform.position.y, Camera.current.transform.position.z));
+		transform.LookAt(new Vector3(Camera.main.transform.position.x, transform.position.y, Camera.main.transform.position.z));
 	}
 }

@@ -70,7 +70,6 @@ namespace UnityEngine
     {
         public static Camera main => Engine.objects.Where(g => !g.destroyed && g.activeInHierarchy && g.tag == "MainCamera")
             .Select(g => g.GetComponent<Camera>()).FirstOrDefault();
-        public static Camera current => main;
         public Vector3 ScreenToWorldPoint(Vector3 position) => position;
         public Ray ScreenPointToRay(Vector3 position) => new Ray { origin = position };
     }
