@@ -120,10 +120,13 @@ public class TabControler3 : MonoBehaviour
                 window_tab2_sub2.SetActive(false);
                 window_tab2_sub3.SetActive(false);
                 window_tab2_sub4.SetActive(false);
+                window_tab2_sub5.SetActive(false);
+                window_tab2_sub6.SetActive(false);
+                window_tab2_sub7.SetActive(false);
 
                 // The chosen button gets the highlight colour and all seven others are reset, so
                 // exactly one sub button stays marked.
-                window1Bt2_sub1.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                window1Bt2_sub1.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                 window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                 window1Bt2_sub3.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                 window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
@@ -155,9 +158,12 @@ public class TabControler3 : MonoBehaviour
                     window_tab2_sub2.SetActive(true);
                     window_tab2_sub3.SetActive(false);
                     window_tab2_sub4.SetActive(false);
+                    window_tab2_sub5.SetActive(false);
+                    window_tab2_sub6.SetActive(false);
+                    window_tab2_sub7.SetActive(false);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub2.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub2.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                     window1Bt2_sub3.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub5.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
@@ -185,10 +191,13 @@ public class TabControler3 : MonoBehaviour
                     window_tab2_sub2.SetActive(false);
                     window_tab2_sub3.SetActive(true);
                     window_tab2_sub4.SetActive(false);
+                    window_tab2_sub5.SetActive(false);
+                    window_tab2_sub6.SetActive(false);
+                    window_tab2_sub7.SetActive(false);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub3.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub3.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                     window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub5.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub6.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
@@ -215,11 +224,14 @@ public class TabControler3 : MonoBehaviour
                     window_tab2_sub2.SetActive(false);
                     window_tab2_sub3.SetActive(false);
                     window_tab2_sub4.SetActive(true);
+                    window_tab2_sub5.SetActive(false);
+                    window_tab2_sub6.SetActive(false);
+                    window_tab2_sub7.SetActive(false);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub3.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub4.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub4.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                     window1Bt2_sub5.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub6.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub7.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
@@ -239,18 +251,21 @@ public class TabControler3 : MonoBehaviour
                 else
                 {
                     SoundManager.Instance.PlaySound("effect_sound_button");
-                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub3.GetComponent<RectTransform>();
+                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub5.GetComponent<RectTransform>();
 
                     window_tab2_sub1.SetActive(false);
                     window_tab2_sub2.SetActive(false);
                     window_tab2_sub3.SetActive(false);
-                    window_tab2_sub4.SetActive(true);
+                    window_tab2_sub4.SetActive(false);
+                    window_tab2_sub5.SetActive(true);
+                    window_tab2_sub6.SetActive(false);
+                    window_tab2_sub7.SetActive(false);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub3.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub5.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub5.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                     window1Bt2_sub6.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub7.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                 }
@@ -269,19 +284,22 @@ public class TabControler3 : MonoBehaviour
                 else
                 {
                     SoundManager.Instance.PlaySound("effect_sound_button");
-                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub3.GetComponent<RectTransform>();
+                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub6.GetComponent<RectTransform>();
 
                     window_tab2_sub1.SetActive(false);
                     window_tab2_sub2.SetActive(false);
                     window_tab2_sub3.SetActive(false);
-                    window_tab2_sub4.SetActive(true);
+                    window_tab2_sub4.SetActive(false);
+                    window_tab2_sub5.SetActive(false);
+                    window_tab2_sub6.SetActive(true);
+                    window_tab2_sub7.SetActive(false);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub3.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub5.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub6.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub6.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                     window1Bt2_sub7.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                 }
                 break;
@@ -301,12 +319,15 @@ public class TabControler3 : MonoBehaviour
                 else 
                 {
                     SoundManager.Instance.PlaySound("effect_sound_button");
-                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub3.GetComponent<RectTransform>();
+                    window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub7.GetComponent<RectTransform>();
 
                     window_tab2_sub1.SetActive(false);
                     window_tab2_sub2.SetActive(false);
                     window_tab2_sub3.SetActive(false);
-                    window_tab2_sub4.SetActive(true);
+                    window_tab2_sub4.SetActive(false);
+                    window_tab2_sub5.SetActive(false);
+                    window_tab2_sub6.SetActive(false);
+                    window_tab2_sub7.SetActive(true);
 
                     window1Bt2_sub1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub2.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
@@ -314,7 +335,7 @@ public class TabControler3 : MonoBehaviour
                     window1Bt2_sub4.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub5.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
                     window1Bt2_sub6.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
-                    window1Bt2_sub7.GetComponent<Image>().color = new Color(0f, 255f, 65f, 255f);
+                    window1Bt2_sub7.GetComponent<Image>().color = new Color(0f, 1f, 65f / 255f, 1f);
                 }
                 break;
 
@@ -349,16 +370,20 @@ public class TabControler3 : MonoBehaviour
     }
 
     /// <summary>
-    /// Selects the second tab. It always starts on sub-page 1, but it does not reset the ScrollRect
-    /// content or the sub button colours, which keep what the last tab2_subBtClick set.
+    /// Selects the second tab. It always starts on sub-page 1, with the ScrollRect pointed at it, but
+    /// it does not reset the sub button colours, which keep what the last tab2_subBtClick set.
     /// </summary>
     public void bt2Click()
     {
         SoundManager.Instance.PlaySound("effect_sound_tab");
+        window_tab2.GetComponent<ScrollRect>().content = window_tab2_sub1.GetComponent<RectTransform>();
         window_tab2_sub1.SetActive(true);
         window_tab2_sub2.SetActive(false);
         window_tab2_sub3.SetActive(false);
         window_tab2_sub4.SetActive(false);
+        window_tab2_sub5.SetActive(false);
+        window_tab2_sub6.SetActive(false);
+        window_tab2_sub7.SetActive(false);
 
         window1Bt1.GetComponent<Image>().color = new Color(255f, 255f, 255f, 255f);
         window1Bt2.GetComponent<Image>().color = new Color(216f, 0f, 0f, 255f);
@@ -377,7 +402,7 @@ public class TabControler3 : MonoBehaviour
     }
 
     /// <summary>
-    /// Selects the third tab. Unlike bt1Click, it does not hide the sub-page button group.
+    /// Selects the third tab. Like bt1Click, it hides the sub-page button group.
     /// </summary>
     public void bt3Click()
     {
@@ -393,6 +418,8 @@ public class TabControler3 : MonoBehaviour
         window1_explain1.SetActive(false);
         window1_explain2.SetActive(false);
         window1_explain3.SetActive(true);
+
+        window1Bt2_sub_group.SetActive(false);
     }
 
     /// <summary>

@@ -101,12 +101,32 @@ public class WindowsTests
     {
         using var g = Lobby(("allow_Lv", level));
         g.Click("bt_game3").Click("window3/window1Bt2").Click("window1Bt2_sub" + page);
-        Assert.Equal(opens, g.Shown("window_tab2_sub" + Math.Min(page, 4)) && !g.Shown("window_tab2_sub1"));
+        Assert.Equal(opens, g.Shown("window_tab2_sub" + page) && !g.Shown("window_tab2_sub1"));
         Assert.Equal(!opens, g.Shown("TabControler/alertMessage_window") && buttonClick.bc.alertWindow_isOpened);
         if (opens) return;
         Assert.Equal("화살 패시브를 " + (24 * (page - 1) + 1) + "이상까지 업그레이드 하세요.", g.Text("TabControler/alertMessage_window/alertMessage_message"));
         g.Click("alertMessage_okBt");
         Assert.False(g.Shown("TabControler/alertMessage_window") || buttonClick.bc.alertWindow_isOpened);
+    }
+
+    [Fact]
+    public void M10_ArrowPages5To7ShowTheirOwnPageAndTheTabsResetTheSubPages()
+    {
+        using var g = Lobby(("allow_Lv", 145));
+        g.Click("bt_game3").Click("window3/window1Bt2");
+        var scroll = Engine.Find("window3/window_tab2").GetComponent<UnityEngine.UI.ScrollRect>();
+        string[] shown() => Enumerable.Range(1, 7).Select(i => "window_tab2_sub" + i).Where(p => g.Shown(p)).ToArray();
+        foreach (int page in new[] { 5, 6, 7 })
+        {
+            g.Click("window1Bt2_sub" + page);
+            Assert.Equal(new[] { "window_tab2_sub" + page }, shown());
+            Assert.Equal("window_tab2_sub" + page, scroll.content.gameObject.name);
+        }
+        g.Click("window3/window1Bt3");
+        Assert.False(g.Shown("window1Bt2_sub_group"));
+        g.Click("window3/window1Bt2");
+        Assert.Equal(new[] { "window_tab2_sub1" }, shown());
+        Assert.Equal("window_tab2_sub1", scroll.content.gameObject.name);
     }
 
     [Fact]
