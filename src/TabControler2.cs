@@ -116,6 +116,7 @@ public class TabControler2 : MonoBehaviour
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 2);
                     // Saved right away so the spent progress and granted keys reach disk together
                     // with the same claim.
+                    ObscuredPrefs.SetInt("mission_cnt_now1", GameSystem.gs.mission_cnt_now1);
                     ObscuredPrefs.Save();
 
                     // One claim spends exactly one goal's worth, so surplus progress stays and the
@@ -146,6 +147,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now2 -= 5000;
                     score[i].text = GameSystem.gs.mission_cnt_now2 + "/" + GameSystem.gs.mission2_cnt_max;
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 5);
+                    ObscuredPrefs.SetInt("mission_cnt_now2", GameSystem.gs.mission_cnt_now2);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now2 < 5000)
@@ -170,6 +172,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now3 -= 10;
                     score[i].text = GameSystem.gs.mission_cnt_now3 + "/" + GameSystem.gs.mission3_cnt_max;
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 5);
+                    ObscuredPrefs.SetInt("mission_cnt_now3", GameSystem.gs.mission_cnt_now3);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now3 < 10)
@@ -193,6 +196,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now4 -= 10;
                     score[i].text = GameSystem.gs.mission_cnt_now4 + "/" + GameSystem.gs.mission4_cnt_max;
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 5);
+                    ObscuredPrefs.SetInt("mission_cnt_now4", GameSystem.gs.mission_cnt_now4);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now4 < 10)
@@ -218,6 +222,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now5 -= 1;
                     score[i].text = GameSystem.gs.mission_cnt_now5 + "/" + GameSystem.gs.mission5_cnt_max;
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 20);
+                    ObscuredPrefs.SetInt("mission_cnt_now5", GameSystem.gs.mission_cnt_now5);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now5 < 1)
@@ -241,6 +246,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now6 -= 10;
                     score[i].text = GameSystem.gs.mission_cnt_now6 + "/" + GameSystem.gs.mission6_cnt_max;
                     ObscuredPrefs.SetInt("pvp_key", ObscuredPrefs.GetInt("pvp_key") + 5);
+                    ObscuredPrefs.SetInt("mission_cnt_now6", GameSystem.gs.mission_cnt_now6);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now6 < 10)
@@ -268,6 +274,7 @@ public class TabControler2 : MonoBehaviour
                     // The gem total is held on GameSystem.gs, and the stored value is overwritten
                     // from it after each grant, narrowed to int.
                     ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("mission_cnt_now7", GameSystem.gs.mission_cnt_now7);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now7 < 1)
@@ -292,6 +299,7 @@ public class TabControler2 : MonoBehaviour
                     score[i].text = GameSystem.gs.mission_cnt_now8 + "/" + GameSystem.gs.mission8_cnt_max;
                     GameSystem.gs.diamond += 5;
                     ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("mission_cnt_now8", GameSystem.gs.mission_cnt_now8);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now8 < 1)
@@ -367,7 +375,7 @@ public class TabControler2 : MonoBehaviour
 
                 break;
             case 10:
-                if (ObscuredPrefs.GetString("isCompleted_Mission[10]") == "true" && ObscuredPrefs.GetInt("mission_cnt_now11") >= 1)
+                if (ObscuredPrefs.GetString("isCompleted_Mission[10]") == "true" && GameSystem.gs.mission_cnt_now11 >= 1)
                 {
                     SoundManager.Instance.PlaySound("effect_sound_button");
                     GameSystem.gs.mission_cnt_now11 -= 1;
@@ -375,6 +383,7 @@ public class TabControler2 : MonoBehaviour
                     // Spends 1 progress for 100 gems.
                     GameSystem.gs.diamond += 100;
                     ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("mission_cnt_now11", GameSystem.gs.mission_cnt_now11);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now11 < 1)
@@ -392,7 +401,7 @@ public class TabControler2 : MonoBehaviour
 
                 break;
             case 11:
-                if (ObscuredPrefs.GetString("isCompleted_Mission[11]") == "true" && ObscuredPrefs.GetInt("mission_cnt_now12") >= 1)
+                if (ObscuredPrefs.GetString("isCompleted_Mission[11]") == "true" && GameSystem.gs.mission_cnt_now12 >= 1)
                 {
                     SoundManager.Instance.PlaySound("effect_sound_button");
                     GameSystem.gs.mission_cnt_now12 -= 1;
@@ -400,6 +409,7 @@ public class TabControler2 : MonoBehaviour
                     // Spends 1 progress for 200 gems.
                     GameSystem.gs.diamond += 200;
                     ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("mission_cnt_now12", GameSystem.gs.mission_cnt_now12);
                     ObscuredPrefs.Save();
 
                     if (GameSystem.gs.mission_cnt_now12 < 1)

@@ -33,6 +33,7 @@ public class WindowsTests
         Assert.Equal("300/1000", g.Text("score[0]"));
         Assert.False(g.Shown("mission_mark_img[0]"));
         Assert.Equal("5", g.SaveFile["pvp_key"]);
+        Assert.Equal("300", g.SaveFile["mission_cnt_now1"]); // saved with the claim, not a second later
         Assert.Equal("false", g.SaveFile["isCompleted_Mission[0]"]);
         g.Click("window2/closeBt");
         Assert.False(g.Shown("window2") || buttonClick.bc.isWindow1Open);
