@@ -23,6 +23,9 @@ public class TabControler6 : MonoBehaviour
 
     public static TabControler6 tc;
 
+    // Set when the player agrees to the video; UnityAdsHelper pays the 2 gems and clears it.
+    public static bool unity_reward_dia2;
+
 
     void Start()
     {
@@ -46,6 +49,7 @@ public class TabControler6 : MonoBehaviour
     {
         alertMessage_window.SetActive(false);
         buttonClick.bc.alertWindow_isOpened = false;
+        unity_reward_dia2 = true;
         UnityAdsHelper.unityads.ShowRewardedAd();
     }
     public void alertOkBt2Clicked()//실패 메시지창

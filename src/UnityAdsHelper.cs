@@ -102,6 +102,13 @@ public class UnityAdsHelper : MonoBehaviour
                 {
 
                 }
+                if (TabControler6.unity_reward_dia2)
+                {
+                    TabControler6.unity_reward_dia2 = false;
+                    GameSystem.gs.diamond += 2;
+                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.Save();
+                }
                 if (FiverTime_controler.fiver.unity_reward_fiverGold)
                 {
                     FiverTime_controler.fiver.unity_reward_fiverGold = false;
@@ -144,6 +151,7 @@ public class UnityAdsHelper : MonoBehaviour
                 {
 
                 }
+                TabControler6.unity_reward_dia2 = false;
                 if (FiverTime_controler.fiver.unity_reward_fiverGold)
                 {
                     FiverTime_controler.fiver.unity_reward_fiverGold = false;
@@ -177,6 +185,7 @@ public class UnityAdsHelper : MonoBehaviour
                 {
 
                 }
+                TabControler6.unity_reward_dia2 = false;
                 if (FiverTime_controler.fiver.unity_reward_fiverGold)
                 {
                     FiverTime_controler.fiver.unity_reward_fiverGold = false;

@@ -16,12 +16,13 @@ public class ShopTests
     static string Notice => buttonClick.bc.alertMessage_message2.text;
 
     [Fact]
-    public void M12_FreeGemsVideoRaisesTheCountersItsOtherButtonShowsANoticeAndTheShopsVideoPays50()
+    public void M12_FreeGemsVideoPays2AndRaisesTheCountersItsOtherButtonShowsANoticeAndTheShopsVideoPays50()
     {
         using var g = Lobby();
         g.Click("bt_game7").Click("unityadsBt");
         Assert.True(g.Shown("window6/alertMessage_window"));
         g.Click("alertMessage_okBt").Wait(1);
+        Assert.Equal("2", g.SaveFile["diamond"]);
         Assert.Equal(1, (int)GameSystem.gs.mission_cnt_now6);
         Assert.Equal("1", g.SaveFile["mission_cnt_now6"]);
         Assert.Equal("1", g.SaveFile["unityShownCnt"]);
@@ -34,7 +35,7 @@ public class ShopTests
         moveToShopControler.moveShopCon.setDiaMoveTab();
         g.Click("shop_freeDiaBt").Wait(1);
         Assert.Equal("무료보석 50개를 획득하셨습니다.", Notice);
-        Assert.Equal("50", g.SaveFile["diamond"]);
+        Assert.Equal("52", g.SaveFile["diamond"]);
         Assert.Equal("2", g.SaveFile["unityShownCnt"]);
         Assert.False(shopControler.shopCon.unity_reward_freeDia);
         Assert.Empty(Engine.Errors);
