@@ -36,11 +36,9 @@ public partial class allow : MonoBehaviour {
 					// touchedPos keeps it.
 					touchedPos = Camera.main.ScreenToWorldPoint (tempTouchs.position);
 					touchOn = true;		
-					// Both counters grow by the number of touches scanned, not by one. For
-					// example, with one finger held and a second one tapping, touchCount is 2 and
-					// each counter rises by 2 for that single arrow.
-					GameSystem.gs.mission_cnt_now1+=touchCount;
-					GameSystem.gs.mission_cnt_now2+=touchCount;
+					// Both counters grow by one per arrow, however many fingers are on the screen.
+					GameSystem.gs.mission_cnt_now1++;
+					GameSystem.gs.mission_cnt_now2++;
 					SoundManager.Instance.PlaySound("effect_sound_allow");
 					// Both archer sprites switch to frame 0, the normal one and the fever one, so
 					// whichever is showing reacts.

@@ -46,6 +46,17 @@ public class LobbyTests
     }
 
     [Fact]
+    public void M2_ATapBesideAHeldFingerFiresOneArrowAndCountsOnce()
+    {
+        using var g = Lobby();
+        Engine.fingersHeld = 1;
+        g.Tap();
+        Assert.Equal(1, allow.aw.index);
+        Assert.Equal(1, (int)GameSystem.gs.mission_cnt_now1);
+        Assert.Equal(1, (int)GameSystem.gs.mission_cnt_now2);
+    }
+
+    [Fact]
     public void M2_CriticalHitAddsCriticalDamagePercentRoundedUp()
     {
         using var g = Lobby(("critical_prob", 100), ("critical_damage", 250));

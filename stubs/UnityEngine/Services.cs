@@ -30,8 +30,8 @@ namespace UnityEngine
 
     public static class Input
     {
-        public static int touchCount => Engine.tap ? 1 : 0;
-        public static Touch GetTouch(int index) => new Touch { phase = TouchPhase.Began, position = new Vector2(Engine.pointer.x, Engine.pointer.y) };
+        public static int touchCount => Engine.fingersHeld + (Engine.tap ? 1 : 0);
+        public static Touch GetTouch(int index) => new Touch { phase = index < Engine.fingersHeld ? TouchPhase.Stationary : TouchPhase.Began, position = new Vector2(Engine.pointer.x, Engine.pointer.y) };
         public static bool GetKeyDown(KeyCode key) => key == KeyCode.Escape && Engine.escape;
         public static bool GetMouseButtonDown(int button) => button == 0 && Engine.tap;
         public static Vector3 mousePosition => Engine.pointer;

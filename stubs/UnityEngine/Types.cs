@@ -60,7 +60,7 @@ namespace UnityEngine
         public Vector2 position { get; internal set; }
     }
 
-    public enum TouchPhase { Began }
+    public enum TouchPhase { Began, Stationary }
     public enum SystemLanguage { English, Korean }
     public enum RuntimePlatform { Android }
     public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
