@@ -285,7 +285,11 @@ public class target : MonoBehaviour
 				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)10f));
 			}
 
-			GameSystem.gs.critical_damage = ObscuredPrefs.GetInt ("critical_damage");
+			if (ObscuredPrefs.HasKey ("critical_damage")) {
+				GameSystem.gs.critical_damage = ObscuredPrefs.GetInt ("critical_damage");
+			} else {
+				GameSystem.gs.critical_damage = 100;
+			}
 			int k_tank = -1;
 
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
@@ -385,7 +389,11 @@ public class target : MonoBehaviour
 				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)10f));
 			}
 
-			GameSystem.gs.critical_damage = ObscuredPrefs.GetInt ("critical_damage");
+			if (ObscuredPrefs.HasKey ("critical_damage")) {
+				GameSystem.gs.critical_damage = ObscuredPrefs.GetInt ("critical_damage");
+			} else {
+				GameSystem.gs.critical_damage = 100;
+			}
 			int k_fly = -1;
 			int fly_rand=Random.Range(1,101);
 
@@ -511,13 +519,13 @@ public class target : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The amount text is destroyed 0.5 s after the call.
+	/// The amount text fades from 0.5 s after the call and is destroyed when the fade ends, at 1 s.
 	/// </summary>
 	void desText(GameObject obj){
 		float delay_time;
 		delay_time = 0.5f;
 		iTween.FadeTo(obj, iTween.Hash("a", 0f, "time", delay_time,"delay",0.5f, "easetype",  "easeOutBounce", "oncomplete", "AnimationFinishCollisionTree", "oncompletetarget", obj));
-		Destroy (obj, delay_time);
+		Destroy (obj, 0.5f + delay_time);
 		obj = null;
 	}
 
