@@ -41,6 +41,8 @@ public class ReverseNormals : MonoBehaviour {
         }
 
         // 리버스 삽입시 콜라이더도 리버스 해줘야함.
-        GetComponent<MeshCollider>().sharedMesh = source.mesh;
+        MeshCollider meshCollider = GetComponent<MeshCollider>();
+        if (meshCollider != null)
+            meshCollider.sharedMesh = source.mesh;
     }
 }
