@@ -855,7 +855,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								{
 									this.Txt_nowName[2].text = this.item3nameList[(int)(this.intNowRevLv3 - 1)] + " +5강";
 									this.Txt_nextName[2].text = "(다음 : MAX)";
-									this.Txt_nowEffect[2].text = "현재: 공속 +" + this.strEffectLv3[this.intNowLv3 - 1];
+									this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 									this.Txt_nextEffect[2].text = "다음: MAX";
 									this.Txt_nowPersent[2].text = "진화 확률: MAX";
 									this.txt_window1_buy_tab3_item3.text = "진  화";
@@ -1007,7 +1007,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						{
 							this.Txt_nowName[2].text = this.item3nameList[(int)(this.intNowRevLv3 - 1)] + " +5강";
 							this.Txt_nextName[2].text = "(다음 : MAX)";
-							this.Txt_nowEffect[2].text = "현재: 공속 +" + this.strEffectLv3[this.intNowLv3 - 1];
+							this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 							this.Txt_nextEffect[2].text = "다음: MAX";
 							this.Txt_nowPersent[2].text = "진화 확률: MAX";
 							this.txt_window1_buy_tab3_item3.text = "진  화";

@@ -326,8 +326,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
     }
     else if (intNowLv3 == 25)
     {
-      // This line adds a "+" in front of the speed, unlike the other branches.
-      Txt_nowEffect[2].text = "현재: 공속 +" + strEffectLv3[intNowLv3 - 1];
+      Txt_nowEffect[2].text = "현재: 공속 " + strEffectLv3[intNowLv3 - 1];
       Txt_nextEffect[2].text = "다음: MAX";
     }
     else
