@@ -66,7 +66,7 @@ public partial class allow : MonoBehaviour {
 							// The arrow keeps its starting y throughout, because the tween's
 							// target y equals its spawn y. It covers 21 units of x in 5 s, about
 							// 4.2 units per second.
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							// iTween converts the double values given for time and y into floats,
 							// so 5.0 and literals like -1.27 work without an f suffix.
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
@@ -84,34 +84,34 @@ public partial class allow : MonoBehaviour {
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.34));}
 							break;
 						case 1:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(1~3 불화살) 2")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.34));
 							}break;
 						case 2:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(1~3 불화살) 3")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.34));
 							}break;
 						case 3:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 
 							if (isPassiveOn){obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(4 모래폭풍화살1)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.34));}break;
 						case 4:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(5 모래폭풍화살2)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.34));
 							}break;
 						case 5:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(6 모래폭풍화살3)")) as GameObject;
@@ -121,21 +121,21 @@ public partial class allow : MonoBehaviour {
 						// about 5.2 units per second against 4.2. Their effect aims at spawn_y -
 						// 1.4, 0.2 below the arrow, and takes 4.438 s.
 						case 6:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",4.038));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(7~9 미사일화살) 1")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-1.4f,"time",4.438));
 							}break;
 						case 7:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",4.038));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(7~9 미사일화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-1.4f,"time",4.438));
 							}break;
 						case 8:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",4.038));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(7~9 미사일화살) 3")) as GameObject;
@@ -145,21 +145,21 @@ public partial class allow : MonoBehaviour {
 						// at spawn_y itself, 1.2 above the arrow, and give it 4.438 s, which is
 						// shorter than the arrow's time.
 						case 9:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f		,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f		,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(10~12 물화살) 1")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+0.0f,"time",4.438));
 							}break;
 						case 10:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(10~12 물화살) 2")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+0.0f,"time",4.438));
 							}break;
 						case 11:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(10~12 물화살) 3")) as GameObject;
@@ -168,84 +168,84 @@ public partial class allow : MonoBehaviour {
 						// From case 12 onward every effect tween takes 6.25 s. Unless a case says
 						// otherwise, its target y is spawn_y + 1.0.
 						case 12:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(13~15 나뭇잎화살) 1")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 13:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(13~15 나뭇잎화살) 2")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 14:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 							obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(13~15 나뭇잎화살) 3")) as GameObject;
 							iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 15:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(16~18 바람개비화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 16:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(16~18 바람개비화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 17:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(16~18 바람개비화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 18:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(19~21 독가스화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 19:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(19~21 독가스화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 20:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(19~21 독가스화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 21:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(22~24 쇠사슬화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 22:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(22~24 쇠사슬화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 23:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(22~24 쇠사슬화살) 3")) as GameObject;
@@ -255,42 +255,42 @@ public partial class allow : MonoBehaviour {
 						// -1.27 for 24 and 25, and -1.33 for 26. The effect's line therefore does
 						// not follow the arrow's random height.
 						case 24:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(25~27 영혼의화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-1.27,"time",6.25));
 							}break;
 						case 25:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(25~27 영혼의화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-1.27,"time",6.25));
 							}break;
 						case 26:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(25~27 영혼의화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-1.33,"time",6.25));
 							}break;
 						case 27:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(28~30 눈보라화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 28:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(28~30 눈보라화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 29:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(28~30 눈보라화살) 3")) as GameObject;
@@ -299,63 +299,63 @@ public partial class allow : MonoBehaviour {
 						// Cases 30 to 32 aim the effect at the fixed height -0.57, whatever
 						// spawn_y is.
 						case 30:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(31~33 전기화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-0.57,"time",6.25));
 							}break;
 						case 31:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(31~33 전기화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-0.57,"time",6.25));
 							}break;
 						case 32:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(31~33 전기화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",-0.57,"time",6.25));
 							}break;
 						case 33:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(34~36 정령의화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 34:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(34~36 정령의화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 35:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(34~36 정령의화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 36:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(37~39 고드름화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 37:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(37~39 고드름화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 38:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(37~39 고드름화살) 3")) as GameObject;
@@ -364,63 +364,63 @@ public partial class allow : MonoBehaviour {
 						// Cases 39 to 44 aim the effect at spawn_y, since the - 0.0f leaves it
 						// unchanged. That puts the effect 1.2 above the arrow.
 						case 39:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(40~42 피화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 40:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(40~42 피화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 41:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(40~42 피화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 42:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(43~45 화염방살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 43:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(43~45 화염방살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 44:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(43~45 화염방살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y-0.0f,"time",6.25));
 							}break;
 						case 45:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(46~48 전파화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 46:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(46~48 전파화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 47:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(46~48 전파화살) 3")) as GameObject;
@@ -430,84 +430,84 @@ public partial class allow : MonoBehaviour {
 						// spawn_y. The effect's line is drawn independently of the arrow's, and
 						// can fall above or below it.
 						case 48:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
 							}break;
 						case 49:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
 							}break;
 						case 50:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
 							}break;
 						case 51:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(52~54 빛의화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 52:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(52~54 빛의화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 53:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(52~54 빛의화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 54:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(55~57 태양빛화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 55:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(55~57 태양빛화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 56:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(55~57 태양빛화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 57:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(58~60 반딫불화살) 1")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 58:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(58~60 반딫불화살) 2")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 59:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(58~60 반딫불화살) 3")) as GameObject;
@@ -516,252 +516,252 @@ public partial class allow : MonoBehaviour {
 						// From case 60 to case 95 each level has a prefab of its own, while the
 						// geometry stays spawn_y + 1.0 over 6.25 s.
 						case 60:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(61 동그라미 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 61:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(62 푸른암석 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 62:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(63 비눗방울 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 63:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(64 원기옥 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 64:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(65 붉은원기옥 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 65:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(66 UFO 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 66:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(67 척추뼈 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 67:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(68 영혼의심장 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 68:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(69 닌자의표창 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 69:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(70 꽃가루 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 70:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(71 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 71:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(72 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 72:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(73 바나나껍질 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 73:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(74 산호초 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 74:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(75 피 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 75:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(76 천사의방망이 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 76:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(77 천사의원기옥 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 77:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(78 구름 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 78:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(79 다슬기 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 79:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(80 음표 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 80:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(81 악마의표식 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 81:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(82 사각타일 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 82:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(83 단풍낙옆 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 83:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(84 골드 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 84:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(85 돈다발 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 85:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(86 돼지 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 86:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(87 눈부신 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 87:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(88 소행성 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 88:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(89 보석 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 89:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(90 갈매기부매랑 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 90:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(91 세포 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 91:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(92 영혼의실타래 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 92:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(93 세균덩어리 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 93:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(94 이런개나리같은 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 94:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(95 이런시베리안 화살)")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
 						case 95:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(96 빙신의 화살)")) as GameObject;
@@ -770,7 +770,7 @@ public partial class allow : MonoBehaviour {
 						// Any int_allowLv_index outside 0 to 95, including a negative one, fires a
 						// normal arrow with the same effect prefab as case 59.
 						default:
-							obj_clone[index] = (GameObject)Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
+							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(58~60 반딫불화살) 3")) as GameObject;
