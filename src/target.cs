@@ -120,9 +120,9 @@ public class target : MonoBehaviour
 			// Each passive level adds 10% of money_allow, rounded up. With money_allow 18 and
 			// level 2, ceil(18 / 100 * 20) = ceil(3.6) = 4. With no saved level it counts as level
 			// 1.
-			money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
+			money_archer = (int)Mathf.Ceil (money_allow / 100f * (ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
 		} else {
-			money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)10f));
+			money_archer = (int)Mathf.Ceil (money_allow / 100f * 10f);
 		}
 		// Without saved values a hit has a 1% critical chance and a critical adds 100% of the
 		// base.
@@ -149,9 +149,9 @@ public class target : MonoBehaviour
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
 				// With a base of 22 and critical_damage 100, the reward is 22 + 22 = 44. During
 				// fiver time it is 220.
-				k = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage)) * 5;
+				k = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage);
+				k = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
 		}
@@ -280,9 +280,9 @@ public class target : MonoBehaviour
 				money_allow = 6;
 			}
 			if (ObscuredPrefs.HasKey("archerPassive_Lv")) {
-				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
+				money_archer = (int)Mathf.Ceil (money_allow / 100f * (ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
 			} else {
-				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)10f));
+				money_archer = (int)Mathf.Ceil (money_allow / 100f * 10f);
 			}
 
 			if (ObscuredPrefs.HasKey ("critical_damage")) {
@@ -293,9 +293,9 @@ public class target : MonoBehaviour
 			int k_tank = -1;
 
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
-				k_tank = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage)) * 5;
+				k_tank = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k_tank = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage);
+				k_tank = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
 			k_tank += ObscuredPrefs.GetInt ("tank_Lv") * 500;
@@ -384,9 +384,9 @@ public class target : MonoBehaviour
 				money_allow = 6;
 			}
 			if (ObscuredPrefs.HasKey("archerPassive_Lv")) {
-				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
+				money_archer = (int)Mathf.Ceil (money_allow / 100f * (ObscuredPrefs.GetInt ("archerPassive_Lv") * 10f));
 			} else {
-				money_archer = (int)Mathf.Ceil (money_allow / 100f * ((float)10f));
+				money_archer = (int)Mathf.Ceil (money_allow / 100f * 10f);
 			}
 
 			if (ObscuredPrefs.HasKey ("critical_damage")) {
@@ -400,9 +400,9 @@ public class target : MonoBehaviour
 		
 
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
-				k_fly = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage)) * 5;
+				k_fly = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k_fly = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * (int)GameSystem.gs.critical_damage);
+				k_fly = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
 
