@@ -138,7 +138,7 @@ public class target : MonoBehaviour
 		}
 
 
-		int k = -1;
+		int reward = -1;
 		// rand runs from 1 to 100 inclusive, so critical_prob is a percentage. A value of 100 or
 		// more makes every hit critical.
 		int rand = Random.Range (1, 101);
@@ -149,18 +149,18 @@ public class target : MonoBehaviour
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
 				// With a base of 22 and critical_damage 100, the reward is 22 + 22 = 44. During
 				// fiver time it is 220.
-				k = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
+				reward = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
+				reward = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
 		}
 		else{
 			critical = false;
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
-				k = (money_allow+money_archer) * 5;
+				reward = (money_allow+money_archer) * 5;
 			} else {
-				k = (money_allow+money_archer);
+				reward = (money_allow+money_archer);
 			}
 		}
 		 
@@ -172,24 +172,24 @@ public class target : MonoBehaviour
 			} else {
 				ratio2 = 100;
 			}
-			// k is multiplied by the ratio itself. At level 1 a reward of 22 becomes 2200, and at
+			// reward is multiplied by the ratio itself. At level 1 a reward of 22 becomes 2200, and at
 			// level 3 (ratio2 140) it becomes 3080.
-			k*= ratio2;
+			reward*= ratio2;
 
-			GameSystem.gs.money+=k;
+			GameSystem.gs.money+=reward;
 		}
 		else{
-			GameSystem.gs.money+=k;
+			GameSystem.gs.money+=reward;
 		}
 
 		SoundManager.Instance.PlaySound("effect_sound_allowCrush");
 			
-			float coin_start_pos_x = Random.Range(-2.3f, -0.3f);
-			float coin_end_pos_x = Random.Range(6.29f, 7.2f);
+			float allow_pos_y = Random.Range(-2.3f, -0.3f);
+			float allow_pos_x = Random.Range(6.29f, 7.2f);
 			float coin_end_pos_y = Random.Range (1.5f,  3f);
 			float money_pos_x = Random.Range (-1.5f,  3f);
 				// x comes from the 6.29–7.2 range and y from the −2.3 to −0.3 range.
-				TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (coin_end_pos_x, coin_start_pos_x, 0f), Quaternion.identity);			//여기서 좌표 설정
+				TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (allow_pos_x, allow_pos_y, 0f), Quaternion.identity);			//여기서 좌표 설정
 
 
 			// A critical amount is larger, red, starts lower and rises faster than a normal black
@@ -198,12 +198,12 @@ public class target : MonoBehaviour
 				TargetText [int_tar_text_index] = Instantiate (imageTargetText, new Vector3 (8f, 1f, 0f), Quaternion.identity);
 				TargetText [int_tar_text_index].GetComponent<TextMesh> ().characterSize = 0.4f;
 				TargetText [int_tar_text_index].GetComponent<TextMesh> ().color = Color.red;
-				TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = k+"\n CRITICAL";
+				TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = reward+"\n CRITICAL";
 			} else {
 				TargetText [int_tar_text_index] = Instantiate (imageTargetText, new Vector3 (8f, 2f, 0f), Quaternion.identity);
 				TargetText [int_tar_text_index].GetComponent<TextMesh> ().characterSize = 0.3f;
 				TargetText [int_tar_text_index].GetComponent<TextMesh> ().color = Color.black;
-				TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + k;
+				TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + reward;
 			}
 				
 
@@ -290,33 +290,33 @@ public class target : MonoBehaviour
 			} else {
 				GameSystem.gs.critical_damage = 100;
 			}
-			int k_tank = -1;
+			int reward_tank = -1;
 
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
-				k_tank = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
+				reward_tank = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k_tank = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
+				reward_tank = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
-			k_tank += ObscuredPrefs.GetInt ("tank_Lv") * 500;
+			reward_tank += ObscuredPrefs.GetInt ("tank_Lv") * 500;
 
-			GameSystem.gs.money += k_tank;
+			GameSystem.gs.money += reward_tank;
 
 			SoundManager.Instance.PlaySound ("effect_sound_allowCrush");
 
-			float coin_start_pos_x_tank = Random.Range (-2.3f, -0.3f);
-			float coin_end_pos_x_tank = Random.Range (6.29f, 7.2f);
+			float allow_pos_y_tank = Random.Range (-2.3f, -0.3f);
+			float allow_pos_x_tank = Random.Range (6.29f, 7.2f);
 			float coin_end_pos_y_tank = Random.Range (1.5f, 3f);
 			float money_pos_x_tank = Random.Range (-1.5f, 3f);
 	
-			TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (coin_end_pos_x_tank, coin_start_pos_x_tank, 0f), Quaternion.identity);			//여기서 좌표 설정
+			TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (allow_pos_x_tank, allow_pos_y_tank, 0f), Quaternion.identity);			//여기서 좌표 설정
 			TargetText [int_tar_text_index] = Instantiate (imageTargetText, new Vector3 (8f, 2f, 0f), Quaternion.identity);
 
 			TargetText [int_tar_text_index].GetComponent<TextMesh> ().characterSize = 0.3f;
 			// The colour tells the amount apart: blue for tank, magenta for fly, red for critical,
 			// black otherwise.
 			TargetText [int_tar_text_index].GetComponent<TextMesh> ().color = Color.blue;
-			TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + k_tank;
+			TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + reward_tank;
 
 
 			if (allow.aw.isPassiveOn) {
@@ -394,35 +394,35 @@ public class target : MonoBehaviour
 			} else {
 				GameSystem.gs.critical_damage = 100;
 			}
-			int k_fly = -1;
+			int reward_fly = -1;
 			int fly_rand=Random.Range(1,101);
 
 		
 
 			if (FiverTime_controler.fiver.isFiverTimeNow) {
-				k_fly = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
+				reward_fly = ((money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage)) * 5;
 			} else {
-				k_fly = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
+				reward_fly = (money_allow+money_archer) + (int)Mathf.Ceil((money_allow+money_archer) / 100f * GameSystem.gs.critical_damage);
 			}
 
 
-			k_fly += ObscuredPrefs.GetInt ("fly_Lv") * 1000;
-			GameSystem.gs.money += k_fly;
+			reward_fly += ObscuredPrefs.GetInt ("fly_Lv") * 1000;
+			GameSystem.gs.money += reward_fly;
 
 
 			SoundManager.Instance.PlaySound ("effect_sound_allowCrush");
 
-			float coin_start_pos_x_fly = Random.Range (-2.3f, -0.3f);
-			float coin_end_pos_x_fly = Random.Range (6.29f, 7.2f);
+			float allow_pos_y_fly = Random.Range (-2.3f, -0.3f);
+			float allow_pos_x_fly = Random.Range (6.29f, 7.2f);
 			float coin_end_pos_y_fly = Random.Range (1.5f, 3f);
 			float money_pos_x_fly = Random.Range (-1.5f, 3f);
 
-			TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (coin_end_pos_x_fly, coin_start_pos_x_fly, 0f), Quaternion.identity);			//여기서 좌표 설정
+			TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (allow_pos_x_fly, allow_pos_y_fly, 0f), Quaternion.identity);			//여기서 좌표 설정
 			TargetText [int_tar_text_index] = Instantiate (imageTargetText, new Vector3 (8f, 2f, 0f), Quaternion.identity);
 
 			TargetText [int_tar_text_index].GetComponent<TextMesh> ().characterSize = 0.3f;
 			TargetText [int_tar_text_index].GetComponent<TextMesh> ().color = Color.magenta;
-			TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + k_fly;
+			TargetText [int_tar_text_index].GetComponent<TextMesh> ().text = "" + reward_fly;
 
 			if (allow.aw.isPassiveOn) {
 				TargetMoney [int_tar_money_index] = Instantiate (imageTargetMoney, new Vector3 (7.28f, 0f, 0f), Quaternion.identity);
