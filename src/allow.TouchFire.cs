@@ -51,10 +51,10 @@ public partial class allow : MonoBehaviour {
 					// The arrow flies at y = spawn_y - 1.2, which is in [-1.2, -0.7]. For example,
 					// spawn_y 0.3 puts the arrow at y -0.9.
 					var spawn_y = Random.Range(0.0f,0.5f);
-					// elemental_y lies in [-1.5, 2.0] and is read only by cases 48 to 50. Their
-					// effect aims at y = elemental_y + 1.0, which is in [-0.5, 3.0]. It is still
+					// beam_y lies in [-1.5, 2.0] and is read only by cases 48 to 50. Their
+					// effect aims at y = beam_y + 1.0, which is in [-0.5, 3.0]. It is still
 					// drawn on every tap.
-					var elemental_y = Random.Range(-1.5f,2.0f);
+					var beam_y = Random.Range(-1.5f,2.0f);
 
 					// Every case spawns the same imageAllow at x = -6 and tweens it level to x =
 					// 15. The cases differ only in the effect prefab, the effect's target y and
@@ -426,7 +426,7 @@ public partial class allow : MonoBehaviour {
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(46~48 전파화살) 3")) as GameObject;
 								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",spawn_y+1.0f,"time",6.25));
 							}break;
-						// Cases 48 to 50 take their effect height from elemental_y rather than
+						// Cases 48 to 50 take their effect height from beam_y rather than
 						// spawn_y. The effect's line is drawn independently of the arrow's, and
 						// can fall above or below it.
 						case 48:
@@ -434,21 +434,21 @@ public partial class allow : MonoBehaviour {
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 1")) as GameObject;
-								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
+								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",beam_y+1.0f,"time",6.25));
 							}break;
 						case 49:
 							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 2")) as GameObject;
-								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
+								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",beam_y+1.0f,"time",6.25));
 							}break;
 						case 50:
 							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
 							iTween.MoveTo(obj_clone[index],iTween.Hash("x",15f,"y",spawn_y-1.2f,"time",5.0));
 							if (isPassiveOn){
 								obj_effect_allow[index] = Instantiate(Resources.Load("allow_effect(49~51 광선화살) 3")) as GameObject;
-								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",elemental_y+1.0f,"time",6.25));
+								iTween.MoveTo(obj_effect_allow[index],iTween.Hash("x",15f,"y",beam_y+1.0f,"time",6.25));
 							}break;
 						case 51:
 							obj_clone[index] = Instantiate(imageAllow,new Vector3(-6.0f,spawn_y-1.2f,0),Quaternion.identity);
