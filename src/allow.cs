@@ -182,17 +182,17 @@ public partial class allow : MonoBehaviour {
 	}
 	
 	public void start_girl1_perf(){
-		int childcost;
+		int girl1_income;
 		if(ObscuredPrefs.HasKey("tab2_intNowLv3")){
 			// A stored level of 1 maps to index 0; a stored level of 0 or above 1000 throws
 			// IndexOutOfRange.
-			childcost = tab2_effectList3[ObscuredPrefs.GetInt("tab2_intNowLv3") - 1];
+			girl1_income = tab2_effectList3[ObscuredPrefs.GetInt("tab2_intNowLv3") - 1];
 		}else{
-			childcost = tab2_effectList3[0];
+			girl1_income = tab2_effectList3[0];
 		}
 		// Grants the upgrade-scaled income once per call; InvokeRepeating with period 1 makes this
 		// a per-second reward.
-		GameSystem.gs.money += childcost;
+		GameSystem.gs.money += girl1_income;
 		// Money is saved as a string, so the total is written back in full after every tick, once
 		// per second while the unit is owned.
 		ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + "");
