@@ -703,65 +703,63 @@ public class GameSystem : MonoBehaviour {
 			
         // A completed flag is only ever set to "true" here, never back to "false", so a mission
         // stays complete even if its counter later drops below the threshold.
-        if(mission_cnt_now1>=1000){
+        if(mission_cnt_now1>=mission1_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[0]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[0] = ObscuredPrefs.GetString("isCompleted_Mission[0]");
         }
-        if(mission_cnt_now2>=5000){
+        if(mission_cnt_now2>=mission2_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[1]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[1] = ObscuredPrefs.GetString("isCompleted_Mission[1]");
         }
-        if(mission_cnt_now3>=10){
+        if(mission_cnt_now3>=mission3_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[2]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[2] = ObscuredPrefs.GetString("isCompleted_Mission[2]");
         }
-        if(mission_cnt_now4>=10){
+        if(mission_cnt_now4>=mission4_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[3]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[3] = ObscuredPrefs.GetString("isCompleted_Mission[3]");
         }
-        if(mission_cnt_now5>=1){
+        if(mission_cnt_now5>=mission5_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[4]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[4] = ObscuredPrefs.GetString("isCompleted_Mission[4]");
         }
-        if(mission_cnt_now6>=10){
+        if(mission_cnt_now6>=mission6_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[5]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[5] = ObscuredPrefs.GetString("isCompleted_Mission[5]");
         }
-        if(mission_cnt_now7>=1){
+        if(mission_cnt_now7>=mission7_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[6]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[6] = ObscuredPrefs.GetString("isCompleted_Mission[6]");
         }
-        if(mission_cnt_now8>=1){
+        if(mission_cnt_now8>=mission8_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[7]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[7] = ObscuredPrefs.GetString("isCompleted_Mission[7]");
         }
-        // This reads prefs directly for the same reason as the save step above. The thresholds are
-        // hard-coded in this method and must be kept equal to the missionN_cnt_max values set in
-        // Start, or the completion check and the displayed goal will disagree.
-        if(ObscuredPrefs.GetInt("mission_cnt_now9")>=100){
+        // This reads prefs directly for the same reason as the save step above.
+        if(ObscuredPrefs.GetInt("mission_cnt_now9")>=mission9_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[8]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[8] = ObscuredPrefs.GetString("isCompleted_Mission[8]");
         }
-        if(ObscuredPrefs.GetInt("mission_cnt_now10")>=500){
+        if(ObscuredPrefs.GetInt("mission_cnt_now10")>=mission10_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[9]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[9] = ObscuredPrefs.GetString("isCompleted_Mission[9]");
         }
-        if(mission_cnt_now11>=1){
+        if(mission_cnt_now11>=mission11_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[10]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[10] = ObscuredPrefs.GetString("isCompleted_Mission[10]");
         }
-        if(mission_cnt_now12>=1){
+        if(mission_cnt_now12>=mission12_cnt_max){
             ObscuredPrefs.SetString("isCompleted_Mission[11]","true");
             ObscuredPrefs.Save();
             isCompleted_Mission[11] = ObscuredPrefs.GetString("isCompleted_Mission[11]");
