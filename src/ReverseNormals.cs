@@ -22,7 +22,7 @@ public class ReverseNormals : MonoBehaviour {
                 normals[i] = -normals[i];
             mesh.normals = normals;
 
-            // 3단계: 서브매시 변화
+            // 서브매시 변화
             for (int m = 0; m < mesh.subMeshCount; m++)
             {
                 // 색인 맞추기
