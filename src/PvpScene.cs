@@ -87,7 +87,7 @@ public class PvpScene : MonoBehaviour {
 
         for (int i = 0; i < 10; i++)
         {
-            if (System.Convert.ToInt32(ObscuredPrefs.GetInt("pet1_cnt")) == (i+1))
+            if (ObscuredPrefs.GetInt("pet1_cnt") == (i+1))
             {
                 egg_mark_my[i].SetActive(true);
             }
@@ -110,7 +110,7 @@ public class PvpScene : MonoBehaviour {
 
         for (int i = 0; i < 10; i++)
         {
-            if (System.Convert.ToInt32(ObscuredPrefs.GetInt("pet1_cnt")) == (i + 1))
+            if (ObscuredPrefs.GetInt("pet1_cnt") == (i + 1))
             {
                 dragon_me[i].SetActive(true);
             }
@@ -240,9 +240,9 @@ public class PvpScene : MonoBehaviour {
     {
         Debug.Log("get_myInfo");
 
-        ObscuredString strID = (ObscuredString)ObscuredPrefs.GetString("gameID");
-        ObscuredString esStrID = (ObscuredString)Uri.EscapeDataString((string)strID);
-        WWW selectMyInfoRequest = new WWW("http://pvp.example/allow_rank_myPvpInfo.php?id=" + esStrID + "");
+        ObscuredString strID = ObscuredPrefs.GetString("gameID");
+        ObscuredString esStrID = Uri.EscapeDataString(strID);
+        WWW selectMyInfoRequest = new WWW("http://pvp.example/allow_rank_myPvpInfo.php?id=" + esStrID);
 
         yield return selectMyInfoRequest;
 
@@ -258,8 +258,8 @@ public class PvpScene : MonoBehaviour {
 
         string[] _parts = lines[0].Split(',');
 
-        myInfo_PVPdegree = Convert.ToInt32(_parts[0] + string.Empty);
-        myInfo_PVPpoint = Convert.ToInt32(_parts[1] + string.Empty);
+        myInfo_PVPdegree = Convert.ToInt32(_parts[0]);
+        myInfo_PVPpoint = Convert.ToInt32(_parts[1]);
 
         ObscuredPrefs.SetInt("myInfo_PVPdegree", myInfo_PVPdegree);
         ObscuredPrefs.SetInt("myInfo_PVPpoint", myInfo_PVPpoint);
@@ -329,22 +329,22 @@ public class PvpScene : MonoBehaviour {
             yield break;
         }
 
-        enemyInfo_PVPid = (ObscuredString)(_parts[0] + string.Empty);
-        enemyInfo_PVPdegree = (ObscuredInt)Convert.ToInt32(_parts[1] + string.Empty);
-        enemyInfo_PVPpoint = (ObscuredInt)Convert.ToInt32(_parts[2] + string.Empty);
-        enemyInfo_PVPrank = (ObscuredInt)Convert.ToInt32(_parts[3] + string.Empty);
-        enemyInfo_PVPhp = (ObscuredInt)Convert.ToInt32(_parts[4] + string.Empty);
-        enemyInfo_PVParcherLv = (ObscuredInt)Convert.ToInt32(_parts[5] + string.Empty);
-        enemyInfo_PVPallowLv = (ObscuredInt)Convert.ToInt32(_parts[6] + string.Empty);
-        enemyInfo_PVPdef = (ObscuredInt)Convert.ToInt32(_parts[7] + string.Empty);
-        enemyInfo_PVPspdAk = (ObscuredFloat)float.Parse(_parts[8] + string.Empty, System.Globalization.CultureInfo.InvariantCulture);
-        enemyInfo_PVPavoid = (ObscuredInt)Convert.ToInt32(_parts[9] + string.Empty);
-        enemyInfo_PVPpass = (ObscuredInt)Convert.ToInt32(_parts[10] + string.Empty);
-        enemyInfo_PVPattack = (ObscuredInt)Convert.ToInt32(_parts[11] + string.Empty);
-        enemyInfo_PVPpet_lv1 = (ObscuredInt)Convert.ToInt32(_parts[12] + string.Empty);
-        enemyInfo_PVPpet_lv2 = (ObscuredInt)Convert.ToInt32(_parts[13] + string.Empty);
+        enemyInfo_PVPid = _parts[0];
+        enemyInfo_PVPdegree = Convert.ToInt32(_parts[1]);
+        enemyInfo_PVPpoint = Convert.ToInt32(_parts[2]);
+        enemyInfo_PVPrank = Convert.ToInt32(_parts[3]);
+        enemyInfo_PVPhp = Convert.ToInt32(_parts[4]);
+        enemyInfo_PVParcherLv = Convert.ToInt32(_parts[5]);
+        enemyInfo_PVPallowLv = Convert.ToInt32(_parts[6]);
+        enemyInfo_PVPdef = Convert.ToInt32(_parts[7]);
+        enemyInfo_PVPspdAk = float.Parse(_parts[8], System.Globalization.CultureInfo.InvariantCulture);
+        enemyInfo_PVPavoid = Convert.ToInt32(_parts[9]);
+        enemyInfo_PVPpass = Convert.ToInt32(_parts[10]);
+        enemyInfo_PVPattack = Convert.ToInt32(_parts[11]);
+        enemyInfo_PVPpet_lv1 = Convert.ToInt32(_parts[12]);
+        enemyInfo_PVPpet_lv2 = Convert.ToInt32(_parts[13]);
 
-        Debug.Log("enemyInfo_PVPid: " + (string)enemyInfo_PVPid
+        Debug.Log("enemyInfo_PVPid: " + enemyInfo_PVPid
             + ", enemyInfo_PVPdegree: " + enemyInfo_PVPdegree
             + ", enemyInfo_PVPpoint: " + enemyInfo_PVPpoint
             + ", enemyInfo_PVPrank: " + enemyInfo_PVPrank
@@ -370,7 +370,7 @@ public class PvpScene : MonoBehaviour {
 
         for (int i = 0; i < 16; i++)
         {
-            if (Convert.ToInt32(enemyInfo_PVPdegree) == i + 1)
+            if (enemyInfo_PVPdegree == i + 1)
             {
                 level_mark_enemy[i].SetActive(true);
             }
@@ -387,7 +387,7 @@ public class PvpScene : MonoBehaviour {
 
         for (int i = 0; i < 10; i++)
         {
-            if (Convert.ToInt32(enemyInfo_PVPpet_lv1) == i + 1)
+            if (enemyInfo_PVPpet_lv1 == i + 1)
             {
                 egg_mark_enemy[i].SetActive(true);
             }
@@ -398,7 +398,7 @@ public class PvpScene : MonoBehaviour {
 
         egg_mark_enemy2.SetActive(false);
 
-        if (Convert.ToInt32(enemyInfo_PVPpet_lv2) > 0)
+        if (enemyInfo_PVPpet_lv2 > 0)
         {
             egg_mark_enemy[9].SetActive(false);
             egg_mark_enemy2.SetActive(true);
@@ -412,7 +412,7 @@ public class PvpScene : MonoBehaviour {
 
         for (int i = 0; i < 10; i++)
         {
-            if (Convert.ToInt32(enemyInfo_PVPpet_lv1) == (i + 1))
+            if (enemyInfo_PVPpet_lv1 == (i + 1))
             {
                 dragon_eny[i].SetActive(true);
             }
