@@ -42,11 +42,11 @@ public class allow_pvp : MonoBehaviour
 		this.archer_cut1();
 		this.archer_cut1_pvp();
 		allow_pvp.TimerCnt = 20;
-		UnityEngine.Debug.Log("gameStart: ");
-		this.autoAllowSpeed = (ObscuredFloat)(ObscuredPrefs.GetFloat("arhcer_atk_apeed") - 0.01f - (ObscuredPrefs.GetInt("pet1_cnt") * 0.04f + ObscuredPrefs.GetInt("pet1_2_cnt") * 0.01f));
-		this.autoAllow_pvp_Speed = (ObscuredFloat)((float)PvpScene.pvpscne.enemyInfo_PVPspdAk - ((int)PvpScene.pvpscne.enemyInfo_PVPpet_lv1 * 0.04f + (int)PvpScene.pvpscne.enemyInfo_PVPpet_lv2 * 0.01f));
-		UnityEngine.Debug.Log("start_ autoAllowSpeed: " + this.autoAllowSpeed + "");
-		UnityEngine.Debug.Log("start_ autoAllow_pvp_Speed: " + this.autoAllow_pvp_Speed + "");
+		Debug.Log("gameStart: ");
+		this.autoAllowSpeed = ObscuredPrefs.GetFloat("arhcer_atk_apeed") - 0.01f - (ObscuredPrefs.GetInt("pet1_cnt") * 0.04f + ObscuredPrefs.GetInt("pet1_2_cnt") * 0.01f);
+		this.autoAllow_pvp_Speed = PvpScene.pvpscne.enemyInfo_PVPspdAk - (PvpScene.pvpscne.enemyInfo_PVPpet_lv1 * 0.04f + PvpScene.pvpscne.enemyInfo_PVPpet_lv2 * 0.01f);
+		Debug.Log("start_ autoAllowSpeed: " + this.autoAllowSpeed);
+		Debug.Log("start_ autoAllow_pvp_Speed: " + this.autoAllow_pvp_Speed);
 		Invoke("autoAllow", this.autoAllowSpeed);
 		Invoke("autoAllow_pvp", this.autoAllow_pvp_Speed);
 		StartCoroutine(this.startTimer());
@@ -60,8 +60,8 @@ public class allow_pvp : MonoBehaviour
 		{
 			isGameover = true;
 			allow_pvp.TimerCnt = 20;
-			UnityEngine.Debug.Log("Timer Over");
-			UnityEngine.Debug.Log("myHP_now:" + me_attacked.m_at.myHP_now + ", enemyHP_now:" + enemy_attacked.e_at.enemyHP_now);
+			Debug.Log("Timer Over");
+			Debug.Log("myHP_now:" + me_attacked.m_at.myHP_now + ", enemyHP_now:" + enemy_attacked.e_at.enemyHP_now);
 
 			if (me_attacked.m_at.enery_Bar.GetComponent<Slider>().value == enemy_attacked.e_at.enery_Bar.GetComponent<Slider>().value) {
 				me_attacked.m_at.isAlive = false;
@@ -173,17 +173,16 @@ public class allow_pvp : MonoBehaviour
 			this.obj_man.GetComponent<SpriteRenderer>().sprite = this.spr_man[0];
 			Invoke ("archer_cut2", 0.06f);
 
-			float num = UnityEngine.Random.Range(0.0f, 0.5f);
-			this.obj_clone[this.index] = (GameObject)UnityEngine.Object.Instantiate(this.imageAllow, new Vector3(-8f, num - 1.2f, 0f), Quaternion.identity);
-			iTween.MoveTo(this.obj_clone[this.index], iTween.Hash(new object[]
-				{
+			float random_y = UnityEngine.Random.Range(0.0f, 0.5f);
+			this.obj_clone[this.index] = UnityEngine.Object.Instantiate(this.imageAllow, new Vector3(-8f, random_y - 1.2f, 0f), Quaternion.identity);
+			iTween.MoveTo(this.obj_clone[this.index], iTween.Hash(
 					"x",
 					15f,
 					"y",
-					num - 1.2f,
+					random_y - 1.2f,
 					"time",
 					4f
-				}));
+				));
 			this.obj_clone[this.index].SetActive(true);
 
 			this.index++;
@@ -191,7 +190,7 @@ public class allow_pvp : MonoBehaviour
 			{
 				this.index = 0;
 			}
-			Invoke("autoAllow", (float)this.autoAllowSpeed);
+			Invoke("autoAllow", this.autoAllowSpeed);
 		}
 	}
 
@@ -202,23 +201,23 @@ public class allow_pvp : MonoBehaviour
 			this.obj_man_pvp.GetComponent<SpriteRenderer>().sprite = this.spr_man_pvp[0];
 			Invoke ("archer_cut2_pvp", 0.06f);
 
-			float num = UnityEngine.Random.Range (0.0f, 0.5f);
-			this.obj_clone_pvp [this.index_pvp] = (GameObject)UnityEngine.Object.Instantiate (this.imageAllow_pvp, new Vector3 (8f, num - 1.2f, 0f), Quaternion.identity);
-			iTween.MoveTo (this.obj_clone_pvp [this.index_pvp], iTween.Hash (new object[] {
+			float random_y = UnityEngine.Random.Range (0.0f, 0.5f);
+			this.obj_clone_pvp [this.index_pvp] = UnityEngine.Object.Instantiate (this.imageAllow_pvp, new Vector3 (8f, random_y - 1.2f, 0f), Quaternion.identity);
+			iTween.MoveTo (this.obj_clone_pvp [this.index_pvp], iTween.Hash (
 				"x",
 				-15f,
 				"y",
-				num - 1.2f,
+				random_y - 1.2f,
 				"time",
 				4f
-			}));
+			));
 			this.obj_clone_pvp [this.index_pvp].SetActive (true);
 
 			this.index_pvp++;
 			if (this.index_pvp == 100) {
 				this.index_pvp = 0;
 			}
-			Invoke("autoAllow_pvp", (float)this.autoAllow_pvp_Speed);
+			Invoke("autoAllow_pvp", this.autoAllow_pvp_Speed);
 		}
 	}
 
@@ -287,7 +286,7 @@ public class allow_pvp : MonoBehaviour
 	}
 
 	public IEnumerator setMyinfo() {
-		UnityEngine.Debug.Log ("draw setMyinfo");
+		Debug.Log ("draw setMyinfo");
 		string strID = ObscuredPrefs.GetString("gameID");
 		string esStrID = Uri.EscapeDataString(strID);
 		int intPet1 = ObscuredPrefs.GetInt ("pet1_cnt");
