@@ -109,8 +109,8 @@ public class allow_boss : MonoBehaviour {
 		autoAllowSpeed = 1f;
 		autoAllow_pvp_Speed = 1f;
 
-		Debug.Log ("start_ autoAllowSpeed: "+autoAllowSpeed+"");
-		Debug.Log ("start_ autoAllow_pvp_Speed: "+autoAllow_pvp_Speed+"");
+		Debug.Log ("start_ autoAllowSpeed: "+autoAllowSpeed);
+		Debug.Log ("start_ autoAllow_pvp_Speed: "+autoAllow_pvp_Speed);
 
 		Invoke ("autoAllow", autoAllowSpeed);
 		Invoke ("autoAllow_pvp", autoAllow_pvp_Speed);
@@ -250,7 +250,7 @@ public class allow_boss : MonoBehaviour {
 			Invoke ("archer_cut2", 0.06f);
 
 			float random_y = Random.Range(0f,0.5f);
-			obj_clone [index] = (GameObject)Instantiate (imageAllow, new Vector3 (-8f, (random_y)-1.2f, 0f), Quaternion.identity);			
+			obj_clone [index] = Instantiate (imageAllow, new Vector3 (-8f, (random_y)-1.2f, 0f), Quaternion.identity);			
 			iTween.MoveTo (obj_clone [index], iTween.Hash ("x", 15f, "y", random_y-1.2f, "time", 4f));
 
 			obj_clone [index].SetActive (true);
@@ -276,7 +276,7 @@ public class allow_boss : MonoBehaviour {
 			Invoke ("archer_cut2_pvp", 0.06f);
 
 			float random_y = Random.Range(0f,0.5f);
-			obj_clone_pvp [index_pvp] = (GameObject)Instantiate (imageAllow_pvp, new Vector3 (8f, (random_y)-1.2f, 0f), Quaternion.identity);			
+			obj_clone_pvp [index_pvp] = Instantiate (imageAllow_pvp, new Vector3 (8f, (random_y)-1.2f, 0f), Quaternion.identity);			
 			iTween.MoveTo (obj_clone_pvp [index_pvp], iTween.Hash ("x", -15f, "y", random_y-1.2f, "time", 4f));
 
 			obj_clone_pvp [index_pvp].SetActive (true);
