@@ -68,9 +68,9 @@ public class me_attacked : MonoBehaviour {
 
 			myHP_max = hp2;
 
-			float y02 = UnityEngine.Random.Range (-2.7f, -0.3f);		//적 궁수 하단접촉
-			float x00 = UnityEngine.Random.Range (-8.75f, -9.15f);		//적 궁수내 위치 (left)
-			float x01 = UnityEngine.Random.Range (-8.85f, -9.05f);		//적 궁수내 위치 (center)
+			float hitY = UnityEngine.Random.Range (-2.7f, -0.3f);		//적 궁수 하단접촉
+			float arrowX = UnityEngine.Random.Range (-8.75f, -9.15f);		//적 궁수내 위치 (left)
+			float bloodX = UnityEngine.Random.Range (-8.85f, -9.05f);		//적 궁수내 위치 (center)
 
 
 			switch (coll.tag) {
@@ -86,8 +86,8 @@ public class me_attacked : MonoBehaviour {
 
 						float rndText = UnityEngine.Random.Range (-5.0f, -6.5f);
 
-						TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (x00, y02, 0F), Quaternion.identity) as GameObject;
-							iTween.MoveTo (TargetAllow [int_tar_allow_index], iTween.Hash ("x", -12f, "y", y02, "time", 0.4f));
+						TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (arrowX, hitY, 0F), Quaternion.identity) as GameObject;
+							iTween.MoveTo (TargetAllow [int_tar_allow_index], iTween.Hash ("x", -12f, "y", hitY, "time", 0.4f));
 
 						desAllow (TargetAllow [int_tar_allow_index]);
 
@@ -101,27 +101,27 @@ public class me_attacked : MonoBehaviour {
 						} else {
 						SoundManager.Instance.PlaySound ("effect_sound_allowHit");
 
-						int rndBlood = UnityEngine.Random.Range (1, 6);
-						if (rndBlood == 1) {
+						int rndSound = UnityEngine.Random.Range (1, 6);
+						if (rndSound == 1) {
 							SoundManager.Instance.PlaySound ("effect_sound_attacked1");
-						} else if (rndBlood == 2) {
+						} else if (rndSound == 2) {
 							SoundManager.Instance.PlaySound ("effect_sound_attacked2");
-						} else if (rndBlood == 3) {
+						} else if (rndSound == 3) {
 							SoundManager.Instance.PlaySound ("effect_sound_attacked3");
-						} else if (rndBlood == 4) {
+						} else if (rndSound == 4) {
 							SoundManager.Instance.PlaySound ("effect_sound_attacked4");
-						} else if (rndBlood == 5) {
+						} else if (rndSound == 5) {
 							SoundManager.Instance.PlaySound ("effect_sound_attacked5");
 						} 
 
 							
 
-						TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (x00, y02, 0F), Quaternion.identity) as GameObject;
+						TargetAllow [int_tar_allow_index] = Instantiate (imageTargetAllow, new Vector3 (arrowX, hitY, 0F), Quaternion.identity) as GameObject;
 						desAllow (TargetAllow [int_tar_allow_index]);
 
-						int rndNum = UnityEngine.Random.Range (0, 6);
-						imageBlood.GetComponent<SpriteRenderer> ().sprite = spr_targetBlood [rndNum];
-						Blood [int_tar_blood_index] = Instantiate (imageBlood, new Vector3 (x01, y02, 0F), Quaternion.identity) as GameObject;
+						int rndBloodSprite = UnityEngine.Random.Range (0, 6);
+						imageBlood.GetComponent<SpriteRenderer> ().sprite = spr_targetBlood [rndBloodSprite];
+						Blood [int_tar_blood_index] = Instantiate (imageBlood, new Vector3 (bloodX, hitY, 0F), Quaternion.identity) as GameObject;
 						StartCoroutine (desBlood (Blood [int_tar_blood_index]));
 
 						//공격력, 방어력
@@ -164,7 +164,7 @@ public class me_attacked : MonoBehaviour {
 							iTween.MoveTo (TargetText [int_tar_text_index], iTween.Hash ("x", -8.5F, "y", 2.0F, "time", 0.5f));
 						}
 
-						enery_Bar.GetComponent<Slider> ().value -= ((float)enemyTotalAtk / (float)myHP_max * 100f) / 100.0f;
+						enery_Bar.GetComponent<Slider> ().value -= ((float)enemyTotalAtk / myHP_max * 100f) / 100.0f;
 					}
 
 					desText (TargetText [int_tar_text_index]);
