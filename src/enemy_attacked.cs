@@ -65,11 +65,11 @@ public class enemy_attacked : MonoBehaviour
 
         if (allow_pvp.isGameover)
             return;
-        enemyHP_max = (int)PvpScene.pvpscne.enemyInfo_PVPhp;
+        enemyHP_max = PvpScene.pvpscne.enemyInfo_PVPhp;
         enemyHP_now = enemyHP_max * enery_Bar.GetComponent<Slider>().value;
-        float tmp_tegrat_y = Random.Range(-2.7f, -0.3f); //피의 위치
+        float tmp_target_y = Random.Range(-2.7f, -0.3f); //피의 위치
         float tmp_bullet_x = Random.Range(7.75f, 8.35f); //총알 x로딩
-        float tmp_bullet_y = Random.Range(8.0f, 8.1f);
+        float tmp_blood_x = Random.Range(8.0f, 8.1f);
 
         switch (coll.tag)
         {
@@ -77,7 +77,7 @@ public class enemy_attacked : MonoBehaviour
                 if (isAlive) //몬스터가 살아있다면
                 {
                     int tmp_allow_rate = Random.Range(1, 101); //회피율
-                    int tmp_avoid = (int)PvpScene.pvpscne.enemyInfo_PVPavoid;
+                    int tmp_avoid = PvpScene.pvpscne.enemyInfo_PVPavoid;
                     tmp_avoid = tmp_avoid
                         - ObscuredPrefs.GetInt("artifact2_cnt[4]") * 2
                         - ObscuredPrefs.GetInt("artifact3_cnt[4]") * 4
@@ -86,18 +86,18 @@ public class enemy_attacked : MonoBehaviour
                     if (tmp_allow_rate <= tmp_avoid) //회피성공
                     {
                         SoundManager.Instance.PlaySound("effect_sound_avoid_allow");
-                        float tmp_texdex = Random.Range(4.5f, 6.0f);
+                        float tmp_text_x = Random.Range(4.5f, 6.0f);
 
-                        TargetAllow[int_tar_allow_index] = Instantiate(imageTargetAllow, new Vector3(tmp_bullet_x, tmp_tegrat_y, 0), Quaternion.identity) as GameObject;
+                        TargetAllow[int_tar_allow_index] = Instantiate(imageTargetAllow, new Vector3(tmp_bullet_x, tmp_target_y, 0), Quaternion.identity) as GameObject;
                         iTween.MoveTo(TargetAllow[int_tar_allow_index], iTween.Hash(
-                            "x", 12.0f, "y", tmp_tegrat_y, "time", 0.4f));
+                            "x", 12.0f, "y", tmp_target_y, "time", 0.4f));
                         desAllow(TargetAllow[int_tar_allow_index]);
 
                         TargetText[int_tar_text_index] = Instantiate(imageTargetText, new Vector3(8, 0.5f, 0), Quaternion.identity) as GameObject;
                         TargetText[int_tar_text_index].GetComponent<TextMesh>().characterSize = 0.45f;
                         TargetText[int_tar_text_index].GetComponent<TextMesh>().color = Color.red;
                         TargetText[int_tar_text_index].GetComponent<TextMesh>().text = "회피!";
-                        iTween.MoveTo(TargetText[int_tar_text_index], iTween.Hash("x", tmp_texdex, "y", 1.3f, "time", 0.5f));
+                        iTween.MoveTo(TargetText[int_tar_text_index], iTween.Hash("x", tmp_text_x, "y", 1.3f, "time", 0.5f));
                     }
                     else //일반 회피실패 
                     {
@@ -124,20 +124,20 @@ public class enemy_attacked : MonoBehaviour
                             SoundManager.Instance.PlaySound("effect_sound_attacked5");
                         }
 
-                        TargetAllow[int_tar_allow_index] = Instantiate(imageTargetAllow, new Vector3(tmp_bullet_x, tmp_tegrat_y, 0), Quaternion.identity) as GameObject;
+                        TargetAllow[int_tar_allow_index] = Instantiate(imageTargetAllow, new Vector3(tmp_bullet_x, tmp_target_y, 0), Quaternion.identity) as GameObject;
                         desAllow(TargetAllow[int_tar_allow_index]);
 
                         //피효과
                         int tmp_rand = Random.Range(0, 6); //피표시 무작위로
                         imageBlood.GetComponent<SpriteRenderer>().sprite = spr_targetBlood[tmp_rand];
-                        Blood[int_tar_blood_index] = Instantiate(imageBlood, new Vector3(tmp_bullet_y, tmp_tegrat_y, 0), Quaternion.identity) as GameObject;
+                        Blood[int_tar_blood_index] = Instantiate(imageBlood, new Vector3(tmp_blood_x, tmp_target_y, 0), Quaternion.identity) as GameObject;
                         StartCoroutine(desBlood(Blood[int_tar_blood_index]));
 
                         //데미지계산   
                         int tmp_att_one = -1;
                         int tmp_att_two = -1;
                         if (ObscuredPrefs.HasKey("allow_Lv"))
-                            tmp_att_one = (int)ObscuredPrefs.GetInt("allow_Lv") * 6;
+                            tmp_att_one = ObscuredPrefs.GetInt("allow_Lv") * 6;
                         else
                             tmp_att_one = 6;
 
@@ -173,7 +173,7 @@ public class enemy_attacked : MonoBehaviour
                         ObscuredPrefs.GetInt("artifact5_cnt[0]") * 20 +
                         ObscuredPrefs.GetInt("artifact5_cnt[2]") * 20));
                         Debug.Log("total damage1 : " + tmp_total_damage);
-                        tmp_total_damage = tmp_total_damage - (int)PvpScene.pvpscne.enemyInfo_PVPdef;
+                        tmp_total_damage = tmp_total_damage - PvpScene.pvpscne.enemyInfo_PVPdef;
 
                         Debug.Log("total damage2 : " + tmp_total_damage);
                         if (tmp_total_damage < 0)
