@@ -18,15 +18,14 @@ public class bossScene : MonoBehaviour {
 	{ 
 		// Flat HP is the base plus a fixed amount per count, e.g. base 1000 with one
 		// artifact2_cnt[5] gives 1500. Key strings must match the saved names exactly.
-		float int_hp = ObscuredPrefs.GetFloat ("arhcer_HP_max") + (ObscuredPrefs.GetInt ("artifact1_cnt[5]") * 100) + (ObscuredPrefs.GetInt ("artifact2_cnt[5]") * 500) + (ObscuredPrefs.GetInt ("artifact3_cnt[5]") * 700) + (ObscuredPrefs.GetInt ("artifact4_cnt[5]") * 1200) + (ObscuredPrefs.GetInt ("artifact5_cnt[5]") * 1700);
+		float flatHp = ObscuredPrefs.GetFloat ("arhcer_HP_max") + (ObscuredPrefs.GetInt ("artifact1_cnt[5]") * 100) + (ObscuredPrefs.GetInt ("artifact2_cnt[5]") * 500) + (ObscuredPrefs.GetInt ("artifact3_cnt[5]") * 700) + (ObscuredPrefs.GetInt ("artifact4_cnt[5]") * 1200) + (ObscuredPrefs.GetInt ("artifact5_cnt[5]") * 1700);
 		// Each count adds a percentage of the flat HP, e.g. two artifact1_cnt[3] add 4%, taking
 		// 1500 to 1560.
-		float int_hp2 = int_hp + ((int_hp / 100) * ((ObscuredPrefs.GetInt ("artifact1_cnt[3]") * 2) + (ObscuredPrefs.GetInt ("artifact2_cnt[3]") * 8) + (ObscuredPrefs.GetInt ("artifact3_cnt[3]") * 10) + (ObscuredPrefs.GetInt ("artifact4_cnt[3]") * 15) + (ObscuredPrefs.GetInt ("artifact5_cnt[3]") * 20)));
+		float totalHp = flatHp + ((flatHp / 100) * ((ObscuredPrefs.GetInt ("artifact1_cnt[3]") * 2) + (ObscuredPrefs.GetInt ("artifact2_cnt[3]") * 8) + (ObscuredPrefs.GetInt ("artifact3_cnt[3]") * 10) + (ObscuredPrefs.GetInt ("artifact4_cnt[3]") * 15) + (ObscuredPrefs.GetInt ("artifact5_cnt[3]") * 20)));
 
-		Debug.Log ("hp2 : " + int_hp2);
-		float int_hpt = int_hp2;
+		Debug.Log ("hp2 : " + totalHp);
 
-		txt_myHP_max.text = "(HP) " + int_hpt;
+		txt_myHP_max.text = "(HP) " + totalHp;
 
 	}
 
