@@ -155,7 +155,7 @@ public class FirstScene : MonoBehaviour {
 	void Start () {
 
         // Keeps the screen from dimming while the title waits for a tap.
-        Screen.sleepTimeout = (int)SleepTimeout.NeverSleep;
+        Screen.sleepTimeout = SleepTimeout.NeverSleep;
 
 
         if (!ObscuredPrefs.HasKey("isBlackList"))
@@ -294,9 +294,9 @@ public class FirstScene : MonoBehaviour {
                 // A negative balance is stored as its magnitude, e.g. -500 becomes "500".
                 if (ObscuredPrefs.GetInt("money") < 0)
                 {
-                    long bat;
-                    bat = ObscuredPrefs.GetInt("money") * -1;
-                    ObscuredPrefs.SetString("LongMoney", bat + "");
+                    long moneyMagnitude;
+                    moneyMagnitude = ObscuredPrefs.GetInt("money") * -1;
+                    ObscuredPrefs.SetString("LongMoney", moneyMagnitude + "");
                 }
                 else
                 {
