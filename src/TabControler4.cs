@@ -213,10 +213,10 @@ public class TabControler4 : MonoBehaviour
     public IEnumerator Rank_insert3()
     {
         string strID = ObscuredPrefs.GetString("gameID");
-        string strAllowPassive_Lv = "" + ObscuredPrefs.GetInt("allow_Lv");
+        string strAllow_Lv = "" + ObscuredPrefs.GetInt("allow_Lv");
         string esStrID = Uri.EscapeDataString(strID);
-        string esAllow_Lv = Uri.EscapeUriString(strAllowPassive_Lv);
-        string Key = buttonClick.getMD5(strID + strAllowPassive_Lv);
+        string esAllow_Lv = Uri.EscapeUriString(strAllow_Lv);
+        string Key = buttonClick.getMD5(strID + strAllow_Lv);
         WWW insertRequest = new WWW("http://rank-server.example/archer_allow_rank_insert3.php?id=" + esStrID + "&allow_lv=" + esAllow_Lv + "&Key=" + Key);
         yield return insertRequest;
         yield return StartCoroutine(Rank_select3()); //한번에 값을 넣지 않으면 제대로 값이 넣어지지 않아서 기다려 준다.
