@@ -68,7 +68,7 @@ public class pvp_infoButton : MonoBehaviour
 
         alertMessage_okBt.GetComponent<Button>().onClick.AddListener(alertOkBtClicked);
 
-        pvp_auto_bt.GetComponent<Button>().GetComponent<Button>().onClick.AddListener(pvp_auto_bt_click);
+        pvp_auto_bt.GetComponent<Button>().onClick.AddListener(pvp_auto_bt_click);
 
         if (ObscuredPrefs.HasKey("isBuyed_pvp1") || ObscuredPrefs.HasKey("isBuyed_pvp2"))
         {
