@@ -19,42 +19,42 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				// A stage counts as evolution only when the level is a nonzero multiple of 5.
 				// Levels 5 and 10 are evolution stages, while levels 0 and 7 are enhancement
 				// stages.
-				if((int)intNowLv1 % 5 ==0 && (int)intNowLv1 != 0)nowWhat=1;
+				if(intNowLv1 % 5 ==0 && intNowLv1 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 2:{
-				if((int)intNowLv2 % 5 ==0 && (int)intNowLv2 != 0)nowWhat=1;
+				if(intNowLv2 % 5 ==0 && intNowLv2 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 3:{
-				if((int)intNowLv3 % 5 ==0 && (int)intNowLv3 != 0)nowWhat=1;
+				if(intNowLv3 % 5 ==0 && intNowLv3 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 4:{
-				if((int)intNowLv4 % 5 ==0 && (int)intNowLv4 != 0)nowWhat=1;
+				if(intNowLv4 % 5 ==0 && intNowLv4 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 5:{
-				if((int)intNowLv5 % 5 ==0 && (int)intNowLv5 != 0)nowWhat=1;
+				if(intNowLv5 % 5 ==0 && intNowLv5 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 6:{
-				if((int)intNowLv6 % 5 ==0 && (int)intNowLv6 != 0)nowWhat=1;
+				if(intNowLv6 % 5 ==0 && intNowLv6 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 7:{
-				if((int)intNowLv7 % 5 ==0 && (int)intNowLv7 != 0)nowWhat=1;
+				if(intNowLv7 % 5 ==0 && intNowLv7 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}
 			case 8:{
-				if((int)intNowLv8 % 5 ==0 && (int)intNowLv8 != 0)nowWhat=1;
+				if(intNowLv8 % 5 ==0 && intNowLv8 != 0)nowWhat=1;
 				else nowWhat = 2;
 				break;
 			}

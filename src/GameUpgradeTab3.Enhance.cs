@@ -48,11 +48,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							// Gold and gems are taken and saved before the roll. A failed evolve
 							// still costs both, and quitting after the roll cannot undo the
 							// charge.
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv1];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv1];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							// The int overload of Random.Range excludes its max, so roll is 1 to
 							// 100. A success needs roll <= rate, so rate reads directly as a
@@ -69,19 +69,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("1[시도]진화 강화률: " + baseRate);
 							Debug.Log("1[시도]진화 강화률(진화석 사용): " + rate);
@@ -108,7 +108,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								// The new level is saved before the labels are redrawn, so a crash
 								// during the redraw still keeps the upgrade.
 								this.intNowLv1++;
-								ObscuredPrefs.SetInt("pvp_intNowLv1", (int)this.intNowLv1);
+								ObscuredPrefs.SetInt("pvp_intNowLv1", this.intNowLv1);
 								ObscuredPrefs.Save();
 								// Evolve successes count toward mission_cnt_now12, and enhance
 								// successes count toward mission_cnt_now11.
@@ -119,7 +119,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								{
 									// At 25 the current name is still intNowRevLv1 - 1, because
 									// the tier only rises on levels 1, 6, 11, 16 and 21.
-									this.Txt_nowName[0].text = this.item1nameList[(int)(this.intNowRevLv1 - 1)] + " +5강";
+									this.Txt_nowName[0].text = this.item1nameList[this.intNowRevLv1 - 1] + " +5강";
 									this.Txt_nextName[0].text = "(다음 : MAX)";
 									this.Txt_nowEffect[0].text = "현재: 체력 +" + this.effectLv1[this.intNowLv1 - 1];
 									this.Txt_nextEffect[0].text = "다음: MAX";
@@ -129,7 +129,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.sub_money_txt.text = "MAX";
 									// Stored HP is 500 plus the effect for the level just reached.
 									// Example: level 7 stores 500 + effectLv1[6].
-									ObscuredPrefs.SetFloat("arhcer_HP_max", (float)(500 + this.effectLv1[this.intNowLv1 - 1]));
+									ObscuredPrefs.SetFloat("arhcer_HP_max", 500 + this.effectLv1[this.intNowLv1 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -140,7 +140,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv1 % 5 == 1)
 									{
 										this.intNowRevLv1++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv1", (int)this.intNowRevLv1);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv1", this.intNowRevLv1);
 										ObscuredPrefs.Save();
 									}
 									// step is the "+N" shown inside a tier: level 7 gives 2, level
@@ -153,7 +153,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[0].text = string.Concat(new object[]
 									{
-										this.item1nameList[(int)(this.intNowRevLv1 - 1)],
+										this.item1nameList[this.intNowRevLv1 - 1],
 										" +",
 										step,
 										"강"
@@ -166,7 +166,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[0].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item1nameList[(int)(this.intNowRevLv1 - 1)],
+											this.item1nameList[this.intNowRevLv1 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -177,7 +177,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[0].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item1nameList[(int)this.intNowRevLv1],
+											this.item1nameList[this.intNowRevLv1],
 											" +1강)"
 										});
 									}
@@ -185,7 +185,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									// Here the level is below 25, so effectLv1[intNowLv1] is the
 									// next step's value and stays inside a 25-entry table.
 									this.Txt_nextEffect[0].text = "다음: 체력 +" + this.effectLv1[this.intNowLv1];
-									ObscuredPrefs.SetFloat("arhcer_HP_max", (float)(500 + this.effectLv1[this.intNowLv1 - 1]));
+									ObscuredPrefs.SetFloat("arhcer_HP_max", 500 + this.effectLv1[this.intNowLv1 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv1] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv1];
@@ -246,7 +246,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				{
 					// An enhance charges gold only, and it is saved before the roll. A failed
 					// enhance still costs the gold.
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv1];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv1];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -259,19 +259,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("1[시도]강화 강화률: " + baseRate);
 					Debug.Log("1[시도]강화 강화률(강화석 사용): " + rate);
@@ -296,12 +296,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						// The level is saved at once, like the evolve path.
 						this.intNowLv1++;
-						ObscuredPrefs.SetInt("pvp_intNowLv1", (int)this.intNowLv1);
+						ObscuredPrefs.SetInt("pvp_intNowLv1", this.intNowLv1);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv1 == 25)
 						{
-							this.Txt_nowName[0].text = this.item1nameList[(int)(this.intNowRevLv1 - 1)] + " +5강";
+							this.Txt_nowName[0].text = this.item1nameList[this.intNowRevLv1 - 1] + " +5강";
 							this.Txt_nextName[0].text = "(다음 : MAX)";
 							this.Txt_nowEffect[0].text = "현재: 체력 +" + this.effectLv1[this.intNowLv1 - 1];
 							this.Txt_nextEffect[0].text = "다음: MAX";
@@ -309,7 +309,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item1.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetFloat("arhcer_HP_max", (float)(500 + this.effectLv1[this.intNowLv1 - 1]));
+							ObscuredPrefs.SetFloat("arhcer_HP_max", 500 + this.effectLv1[this.intNowLv1 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -319,7 +319,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv1 % 5 == 1)
 							{
 								this.intNowRevLv1++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv1", (int)this.intNowRevLv1);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv1", this.intNowRevLv1);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv1 % 5;
@@ -329,7 +329,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[0].text = string.Concat(new object[]
 							{
-								this.item1nameList[(int)(this.intNowRevLv1 - 1)],
+								this.item1nameList[this.intNowRevLv1 - 1],
 								" +",
 								step,
 								"강"
@@ -339,7 +339,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[0].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item1nameList[(int)(this.intNowRevLv1 - 1)],
+									this.item1nameList[this.intNowRevLv1 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -350,13 +350,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[0].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item1nameList[(int)this.intNowRevLv1],
+									this.item1nameList[this.intNowRevLv1],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[0].text = "현재: 체력 +" + this.effectLv1[this.intNowLv1 - 1];
 							this.Txt_nextEffect[0].text = "다음: 체력 +" + this.effectLv1[this.intNowLv1];
-							ObscuredPrefs.SetFloat("arhcer_HP_max", (float)(500 + this.effectLv1[this.intNowLv1 - 1]));
+							ObscuredPrefs.SetFloat("arhcer_HP_max", 500 + this.effectLv1[this.intNowLv1 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv1] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv1];
@@ -454,11 +454,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						else
 						{
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv2];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv2];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							int roll = UnityEngine.Random.Range(1, 101);
 							int baseRate = this.item1persentList[this.intNowLv2];
@@ -467,19 +467,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("[시도]진화 강화률: " + baseRate);
 							Debug.Log("[시도]진화 강화률(진화석 사용): " + rate);
@@ -501,12 +501,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.sub_result.text = "성공!";
 								SoundManager.Instance.PlaySound("effect_sound_button");
 								this.intNowLv2++;
-								ObscuredPrefs.SetInt("pvp_intNowLv2", (int)this.intNowLv2);
+								ObscuredPrefs.SetInt("pvp_intNowLv2", this.intNowLv2);
 								ObscuredPrefs.Save();
 								GameSystem.gs.mission_cnt_now12++;
 								if (this.intNowLv2 == 25)
 								{
-									this.Txt_nowName[1].text = this.item2nameList[(int)(this.intNowRevLv2 - 1)] + " +5강";
+									this.Txt_nowName[1].text = this.item2nameList[this.intNowRevLv2 - 1] + " +5강";
 									this.Txt_nextName[1].text = "(다음 : MAX)";
 									this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 									this.Txt_nextEffect[1].text = "다음: MAX";
@@ -514,7 +514,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.txt_window1_buy_tab3_item2.text = "진  화";
 									this.sub_persent.text = "MAX";
 									this.sub_money_txt.text = "MAX";
-									ObscuredPrefs.SetInt("arhcer_def_max", (int)this.effectLv2[this.intNowLv2 - 1]);
+									ObscuredPrefs.SetInt("arhcer_def_max", this.effectLv2[this.intNowLv2 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -522,7 +522,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv2 % 5 == 1)
 									{
 										this.intNowRevLv2++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv2", (int)this.intNowRevLv2);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv2", this.intNowRevLv2);
 										ObscuredPrefs.Save();
 									}
 									int step = this.intNowLv2 % 5;
@@ -532,7 +532,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[1].text = string.Concat(new object[]
 									{
-										this.item2nameList[(int)(this.intNowRevLv2 - 1)],
+										this.item2nameList[this.intNowRevLv2 - 1],
 										" +",
 										step,
 										"강"
@@ -542,7 +542,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[1].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item2nameList[(int)(this.intNowRevLv2 - 1)],
+											this.item2nameList[this.intNowRevLv2 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -553,13 +553,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[1].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item2nameList[(int)this.intNowRevLv2],
+											this.item2nameList[this.intNowRevLv2],
 											" +1강)"
 										});
 									}
 									this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 									this.Txt_nextEffect[1].text = "다음: 방어력 +" + this.effectLv2[this.intNowLv2];
-									ObscuredPrefs.SetInt("arhcer_def_max", (int)this.effectLv2[this.intNowLv2 - 1]);
+									ObscuredPrefs.SetInt("arhcer_def_max", this.effectLv2[this.intNowLv2 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv2] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv2];
@@ -609,7 +609,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				}
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv2])
 				{
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv2];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv2];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -619,19 +619,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("[시도]강화 강화률: " + baseRate);
 					Debug.Log("[시도]강화 강화률(강화석 사용): " + rate);
@@ -653,12 +653,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						this.sub_result.text = "성공!";
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						this.intNowLv2++;
-						ObscuredPrefs.SetInt("pvp_intNowLv2", (int)this.intNowLv2);
+						ObscuredPrefs.SetInt("pvp_intNowLv2", this.intNowLv2);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv2 == 25)
 						{
-							this.Txt_nowName[1].text = this.item2nameList[(int)(this.intNowRevLv2 - 1)] + " +5강";
+							this.Txt_nowName[1].text = this.item2nameList[this.intNowRevLv2 - 1] + " +5강";
 							this.Txt_nextName[1].text = "(다음 : MAX)";
 							this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 							this.Txt_nextEffect[1].text = "다음: MAX";
@@ -666,7 +666,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item2.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetInt("arhcer_def_max", (int)this.effectLv2[this.intNowLv2 - 1]);
+							ObscuredPrefs.SetInt("arhcer_def_max", this.effectLv2[this.intNowLv2 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -674,7 +674,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv2 % 5 == 1)
 							{
 								this.intNowRevLv2++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv2", (int)this.intNowRevLv2);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv2", this.intNowRevLv2);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv2 % 5;
@@ -684,7 +684,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[1].text = string.Concat(new object[]
 							{
-								this.item2nameList[(int)(this.intNowRevLv2 - 1)],
+								this.item2nameList[this.intNowRevLv2 - 1],
 								" +",
 								step,
 								"강"
@@ -694,7 +694,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[1].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item2nameList[(int)(this.intNowRevLv2 - 1)],
+									this.item2nameList[this.intNowRevLv2 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -705,13 +705,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[1].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item2nameList[(int)this.intNowRevLv2],
+									this.item2nameList[this.intNowRevLv2],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 							this.Txt_nextEffect[1].text = "다음: 방어력 +" + this.effectLv2[this.intNowLv2];
-							ObscuredPrefs.SetInt("arhcer_def_max", (int)this.effectLv2[this.intNowLv2 - 1]);
+							ObscuredPrefs.SetInt("arhcer_def_max", this.effectLv2[this.intNowLv2 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv2] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv2];
@@ -801,11 +801,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						else
 						{
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv3];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv3];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							int roll = UnityEngine.Random.Range(1, 101);
 							int baseRate = this.item1persentList[this.intNowLv3];
@@ -814,19 +814,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("[시도]진화 강화률: " + baseRate);
 							Debug.Log("[시도]진화 강화률(진화석 사용): " + rate);
@@ -848,12 +848,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.sub_result.text = "성공!";
 								SoundManager.Instance.PlaySound("effect_sound_button");
 								this.intNowLv3++;
-								ObscuredPrefs.SetInt("pvp_intNowLv3", (int)this.intNowLv3);
+								ObscuredPrefs.SetInt("pvp_intNowLv3", this.intNowLv3);
 								ObscuredPrefs.Save();
 								GameSystem.gs.mission_cnt_now12++;
 								if (this.intNowLv3 == 25)
 								{
-									this.Txt_nowName[2].text = this.item3nameList[(int)(this.intNowRevLv3 - 1)] + " +5강";
+									this.Txt_nowName[2].text = this.item3nameList[this.intNowRevLv3 - 1] + " +5강";
 									this.Txt_nextName[2].text = "(다음 : MAX)";
 									this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 									this.Txt_nextEffect[2].text = "다음: MAX";
@@ -861,7 +861,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.txt_window1_buy_tab3_item3.text = "진  화";
 									this.sub_persent.text = "MAX";
 									this.sub_money_txt.text = "MAX";
-									ObscuredPrefs.SetFloat("arhcer_atk_apeed", (float)this.effectLv3[this.intNowLv3 - 1]);
+									ObscuredPrefs.SetFloat("arhcer_atk_apeed", this.effectLv3[this.intNowLv3 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -869,7 +869,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv3 % 5 == 1)
 									{
 										this.intNowRevLv3++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv3", (int)this.intNowRevLv3);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv3", this.intNowRevLv3);
 										ObscuredPrefs.Save();
 									}
 									int step = this.intNowLv3 % 5;
@@ -879,7 +879,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[2].text = string.Concat(new object[]
 									{
-										this.item3nameList[(int)(this.intNowRevLv3 - 1)],
+										this.item3nameList[this.intNowRevLv3 - 1],
 										" +",
 										step,
 										"강"
@@ -889,7 +889,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[2].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item3nameList[(int)(this.intNowRevLv3 - 1)],
+											this.item3nameList[this.intNowRevLv3 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -900,13 +900,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[2].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item3nameList[(int)this.intNowRevLv3],
+											this.item3nameList[this.intNowRevLv3],
 											" +1강)"
 										});
 									}
 									this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 									this.Txt_nextEffect[2].text = "다음: 공속 " + this.strEffectLv3[this.intNowLv3];
-									ObscuredPrefs.SetFloat("arhcer_atk_apeed", (float)this.effectLv3[this.intNowLv3 - 1]);
+									ObscuredPrefs.SetFloat("arhcer_atk_apeed", this.effectLv3[this.intNowLv3 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv3] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv3];
@@ -956,7 +956,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				}
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv3])
 				{
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv3];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv3];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -966,19 +966,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("[시도]강화 강화률: " + baseRate);
 					Debug.Log("[시도]강화 강화률(강화석 사용): " + rate);
@@ -1000,12 +1000,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						this.sub_result.text = "성공!";
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						this.intNowLv3++;
-						ObscuredPrefs.SetInt("pvp_intNowLv3", (int)this.intNowLv3);
+						ObscuredPrefs.SetInt("pvp_intNowLv3", this.intNowLv3);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv3 == 25)
 						{
-							this.Txt_nowName[2].text = this.item3nameList[(int)(this.intNowRevLv3 - 1)] + " +5강";
+							this.Txt_nowName[2].text = this.item3nameList[this.intNowRevLv3 - 1] + " +5강";
 							this.Txt_nextName[2].text = "(다음 : MAX)";
 							this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 							this.Txt_nextEffect[2].text = "다음: MAX";
@@ -1013,7 +1013,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item3.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetFloat("arhcer_atk_apeed", (float)this.effectLv3[this.intNowLv3 - 1]);
+							ObscuredPrefs.SetFloat("arhcer_atk_apeed", this.effectLv3[this.intNowLv3 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -1021,7 +1021,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv3 % 5 == 1)
 							{
 								this.intNowRevLv3++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv3", (int)this.intNowRevLv3);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv3", this.intNowRevLv3);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv3 % 5;
@@ -1031,7 +1031,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[2].text = string.Concat(new object[]
 							{
-								this.item3nameList[(int)(this.intNowRevLv3 - 1)],
+								this.item3nameList[this.intNowRevLv3 - 1],
 								" +",
 								step,
 								"강"
@@ -1041,7 +1041,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[2].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item3nameList[(int)(this.intNowRevLv3 - 1)],
+									this.item3nameList[this.intNowRevLv3 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -1052,13 +1052,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[2].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item3nameList[(int)this.intNowRevLv3],
+									this.item3nameList[this.intNowRevLv3],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 							this.Txt_nextEffect[2].text = "다음: 공속 " + this.strEffectLv3[this.intNowLv3];
-							ObscuredPrefs.SetFloat("arhcer_atk_apeed", (float)this.effectLv3[this.intNowLv3 - 1]);
+							ObscuredPrefs.SetFloat("arhcer_atk_apeed", this.effectLv3[this.intNowLv3 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv3] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv3];
@@ -1147,11 +1147,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						else
 						{
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv4];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv4];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							int roll = UnityEngine.Random.Range(1, 101);
 							int baseRate = this.item1persentList[this.intNowLv4];
@@ -1160,19 +1160,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("[시도]진화 강화률: " + baseRate);
 							Debug.Log("[시도]진화 강화률(진화석 사용): " + rate);
@@ -1194,12 +1194,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.sub_result.text = "성공!";
 								SoundManager.Instance.PlaySound("effect_sound_button");
 								this.intNowLv4++;
-								ObscuredPrefs.SetInt("pvp_intNowLv4", (int)this.intNowLv4);
+								ObscuredPrefs.SetInt("pvp_intNowLv4", this.intNowLv4);
 								ObscuredPrefs.Save();
 								GameSystem.gs.mission_cnt_now12++;
 								if (this.intNowLv4 == 25)
 								{
-									this.Txt_nowName[3].text = this.item4nameList[(int)(this.intNowRevLv4 - 1)] + " +5강";
+									this.Txt_nowName[3].text = this.item4nameList[this.intNowRevLv4 - 1] + " +5강";
 									this.Txt_nextName[3].text = "(다음 : MAX)";
 									this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 									this.Txt_nextEffect[3].text = "다음: MAX";
@@ -1207,7 +1207,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.txt_window1_buy_tab3_item4.text = "진  화";
 									this.sub_persent.text = "MAX";
 									this.sub_money_txt.text = "MAX";
-									ObscuredPrefs.SetInt("arhcer_atk_avoid", (int)this.effectLv4[this.intNowLv4 - 1]);
+									ObscuredPrefs.SetInt("arhcer_atk_avoid", this.effectLv4[this.intNowLv4 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -1215,7 +1215,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv4 % 5 == 1)
 									{
 										this.intNowRevLv4++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv4", (int)this.intNowRevLv4);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv4", this.intNowRevLv4);
 										ObscuredPrefs.Save();
 									}
 									int step = this.intNowLv4 % 5;
@@ -1225,7 +1225,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[3].text = string.Concat(new object[]
 									{
-										this.item4nameList[(int)(this.intNowRevLv4 - 1)],
+										this.item4nameList[this.intNowRevLv4 - 1],
 										" +",
 										step,
 										"강"
@@ -1235,7 +1235,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[3].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item4nameList[(int)(this.intNowRevLv4 - 1)],
+											this.item4nameList[this.intNowRevLv4 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -1246,13 +1246,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[3].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item4nameList[(int)this.intNowRevLv4],
+											this.item4nameList[this.intNowRevLv4],
 											" +1강)"
 										});
 									}
 									this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 									this.Txt_nextEffect[3].text = "다음: 회피 +" + this.effectLv4[this.intNowLv4] + "%";
-									ObscuredPrefs.SetInt("arhcer_atk_avoid", (int)this.effectLv4[this.intNowLv4 - 1]);
+									ObscuredPrefs.SetInt("arhcer_atk_avoid", this.effectLv4[this.intNowLv4 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv4] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv4];
@@ -1302,7 +1302,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				}
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv4])
 				{
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv4];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv4];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -1312,19 +1312,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("[시도]강화 강화률: " + baseRate);
 					Debug.Log("[시도]강화 강화률(강화석 사용): " + rate);
@@ -1346,12 +1346,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						this.sub_result.text = "성공!";
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						this.intNowLv4++;
-						ObscuredPrefs.SetInt("pvp_intNowLv4", (int)this.intNowLv4);
+						ObscuredPrefs.SetInt("pvp_intNowLv4", this.intNowLv4);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv4 == 25)
 						{
-							this.Txt_nowName[3].text = this.item4nameList[(int)(this.intNowRevLv4 - 1)] + " +5강";
+							this.Txt_nowName[3].text = this.item4nameList[this.intNowRevLv4 - 1] + " +5강";
 							this.Txt_nextName[3].text = "(다음 : MAX)";
 							this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 							this.Txt_nextEffect[3].text = "다음: MAX";
@@ -1359,7 +1359,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item4.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetInt("arhcer_atk_avoid", (int)this.effectLv4[this.intNowLv4 - 1]);
+							ObscuredPrefs.SetInt("arhcer_atk_avoid", this.effectLv4[this.intNowLv4 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -1367,7 +1367,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv4 % 5 == 1)
 							{
 								this.intNowRevLv4++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv4", (int)this.intNowRevLv4);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv4", this.intNowRevLv4);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv4 % 5;
@@ -1377,7 +1377,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[3].text = string.Concat(new object[]
 							{
-								this.item4nameList[(int)(this.intNowRevLv4 - 1)],
+								this.item4nameList[this.intNowRevLv4 - 1],
 								" +",
 								step,
 								"강"
@@ -1387,7 +1387,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[3].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item4nameList[(int)(this.intNowRevLv4 - 1)],
+									this.item4nameList[this.intNowRevLv4 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -1398,13 +1398,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[3].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item4nameList[(int)this.intNowRevLv4],
+									this.item4nameList[this.intNowRevLv4],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 							this.Txt_nextEffect[3].text = "다음: 회피 +" + this.effectLv4[this.intNowLv4] + "%";
-							ObscuredPrefs.SetInt("arhcer_atk_avoid", (int)this.effectLv4[this.intNowLv4 - 1]);
+							ObscuredPrefs.SetInt("arhcer_atk_avoid", this.effectLv4[this.intNowLv4 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv4] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv4];
@@ -1492,11 +1492,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						else
 						{
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv5];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv5];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							int roll = UnityEngine.Random.Range(1, 101);
 							int baseRate = this.item1persentList[this.intNowLv5];
@@ -1505,19 +1505,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("[시도]진화 강화률: " + baseRate);
 							Debug.Log("[시도]진화 강화률(진화석 사용): " + rate);
@@ -1539,12 +1539,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.sub_result.text = "성공!";
 								SoundManager.Instance.PlaySound("effect_sound_button");
 								this.intNowLv5++;
-								ObscuredPrefs.SetInt("pvp_intNowLv5", (int)this.intNowLv5);
+								ObscuredPrefs.SetInt("pvp_intNowLv5", this.intNowLv5);
 								ObscuredPrefs.Save();
 								GameSystem.gs.mission_cnt_now12++;
 								if (this.intNowLv5 == 25)
 								{
-									this.Txt_nowName[4].text = this.item5nameList[(int)(this.intNowRevLv5 - 1)] + " +5강";
+									this.Txt_nowName[4].text = this.item5nameList[this.intNowRevLv5 - 1] + " +5강";
 									this.Txt_nextName[4].text = "(다음 : MAX)";
 									this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 									this.Txt_nextEffect[4].text = "다음: MAX";
@@ -1552,7 +1552,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.txt_window1_buy_tab3_item5.text = "진  화";
 									this.sub_persent.text = "MAX";
 									this.sub_money_txt.text = "MAX";
-									ObscuredPrefs.SetInt("arhcer_pass", (int)this.effectLv5[this.intNowLv5 - 1]);
+									ObscuredPrefs.SetInt("arhcer_pass", this.effectLv5[this.intNowLv5 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -1560,7 +1560,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv5 % 5 == 1)
 									{
 										this.intNowRevLv5++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv5", (int)this.intNowRevLv5);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv5", this.intNowRevLv5);
 										ObscuredPrefs.Save();
 									}
 									int step = this.intNowLv5 % 5;
@@ -1570,7 +1570,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[4].text = string.Concat(new object[]
 									{
-										this.item5nameList[(int)(this.intNowRevLv5 - 1)],
+										this.item5nameList[this.intNowRevLv5 - 1],
 										" +",
 										step,
 										"강"
@@ -1580,7 +1580,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[4].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item5nameList[(int)(this.intNowRevLv5 - 1)],
+											this.item5nameList[this.intNowRevLv5 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -1591,13 +1591,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[4].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item5nameList[(int)this.intNowRevLv5],
+											this.item5nameList[this.intNowRevLv5],
 											" +1강)"
 										});
 									}
 									this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 									this.Txt_nextEffect[4].text = "다음: 관통 +" + this.effectLv5[this.intNowLv5];
-									ObscuredPrefs.SetInt("arhcer_pass", (int)this.effectLv5[this.intNowLv5 - 1]);
+									ObscuredPrefs.SetInt("arhcer_pass", this.effectLv5[this.intNowLv5 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv5] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv5];
@@ -1647,7 +1647,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				}
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv5])
 				{
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv5];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv5];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -1657,19 +1657,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("[시도]강화 강화률: " + baseRate);
 					Debug.Log("[시도]강화 강화률(강화석 사용): " + rate);
@@ -1691,12 +1691,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						this.sub_result.text = "성공!";
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						this.intNowLv5++;
-						ObscuredPrefs.SetInt("pvp_intNowLv5", (int)this.intNowLv5);
+						ObscuredPrefs.SetInt("pvp_intNowLv5", this.intNowLv5);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv5 == 25)
 						{
-							this.Txt_nowName[4].text = this.item5nameList[(int)(this.intNowRevLv5 - 1)] + " +5강";
+							this.Txt_nowName[4].text = this.item5nameList[this.intNowRevLv5 - 1] + " +5강";
 							this.Txt_nextName[4].text = "(다음 : MAX)";
 							this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 							this.Txt_nextEffect[4].text = "다음: MAX";
@@ -1704,7 +1704,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item5.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetInt("arhcer_pass", (int)this.effectLv5[this.intNowLv5 - 1]);
+							ObscuredPrefs.SetInt("arhcer_pass", this.effectLv5[this.intNowLv5 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -1712,7 +1712,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv5 % 5 == 1)
 							{
 								this.intNowRevLv5++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv5", (int)this.intNowRevLv5);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv5", this.intNowRevLv5);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv5 % 5;
@@ -1722,7 +1722,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[4].text = string.Concat(new object[]
 							{
-								this.item5nameList[(int)(this.intNowRevLv5 - 1)],
+								this.item5nameList[this.intNowRevLv5 - 1],
 								" +",
 								step,
 								"강"
@@ -1732,7 +1732,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[4].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item5nameList[(int)(this.intNowRevLv5 - 1)],
+									this.item5nameList[this.intNowRevLv5 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -1743,13 +1743,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[4].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item5nameList[(int)this.intNowRevLv5],
+									this.item5nameList[this.intNowRevLv5],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 							this.Txt_nextEffect[4].text = "다음: 관통 +" + this.effectLv5[this.intNowLv5];
-							ObscuredPrefs.SetInt("arhcer_pass", (int)this.effectLv5[this.intNowLv5 - 1]);
+							ObscuredPrefs.SetInt("arhcer_pass", this.effectLv5[this.intNowLv5 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv5] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv5];
@@ -1838,11 +1838,11 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						}
 						else
 						{
-							GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv6];
+							GameSystem.gs.money -= this.item1priceList[this.intNowLv6];
 							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
-							ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
 							ObscuredPrefs.Save();
 							int roll = UnityEngine.Random.Range(1, 101);
 							int baseRate = this.item1persentList[this.intNowLv6];
@@ -1851,19 +1851,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								rate = baseRate + 5;
 								ObscuredPrefs.SetInt("rev_dia1_cnt", ObscuredPrefs.GetInt("rev_dia1_cnt") - 1);
-								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt") + string.Empty;
+								this.sub_text2_1.text = "x" + ObscuredPrefs.GetInt("rev_dia1_cnt");
 							}
 							else if (this.nowChked == 5)
 							{
 								rate = baseRate + 8;
 								ObscuredPrefs.SetInt("rev_dia2_cnt", ObscuredPrefs.GetInt("rev_dia2_cnt") - 1);
-								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt") + string.Empty;
+								this.sub_text2_2.text = "x" + ObscuredPrefs.GetInt("rev_dia2_cnt");
 							}
 							else if (this.nowChked == 6)
 							{
 								rate = baseRate + 12;
 								ObscuredPrefs.SetInt("rev_dia3_cnt", ObscuredPrefs.GetInt("rev_dia3_cnt") - 1);
-								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt") + string.Empty;
+								this.sub_text2_3.text = "x" + ObscuredPrefs.GetInt("rev_dia3_cnt");
 							}
 							Debug.Log("6[시도]진화 강화률: " + baseRate);
 							Debug.Log("6[시도]진화 강화률(진화석 사용): " + rate);
@@ -1886,14 +1886,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.sub_result.text = "성공!";
 								SoundManager.Instance.PlaySound("effect_sound_button");
 								this.intNowLv6++;
-								ObscuredPrefs.SetInt("pvp_intNowLv6", (int)this.intNowLv6);
+								ObscuredPrefs.SetInt("pvp_intNowLv6", this.intNowLv6);
 								ObscuredPrefs.Save();
 								Debug.Log("intNowLv6 >>> " + this.intNowLv6);
 								Debug.Log("intNowRevLv6 >>> " + this.intNowRevLv6);
 								GameSystem.gs.mission_cnt_now12++;
 								if (this.intNowLv6 == 25)
 								{
-									this.Txt_nowName[5].text = this.item6nameList[(int)(this.intNowRevLv6 - 1)] + " +5강";
+									this.Txt_nowName[5].text = this.item6nameList[this.intNowRevLv6 - 1] + " +5강";
 									this.Txt_nextName[5].text = "(다음 : MAX)";
 									this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 									this.Txt_nextEffect[5].text = "다음: MAX";
@@ -1901,7 +1901,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									this.txt_window1_buy_tab3_item6.text = "진  화";
 									this.sub_persent.text = "MAX";
 									this.sub_money_txt.text = "MAX";
-									ObscuredPrefs.SetInt("arhcer_attack", (int)this.effectLv6[this.intNowLv6 - 1]);
+									ObscuredPrefs.SetInt("arhcer_attack", this.effectLv6[this.intNowLv6 - 1]);
 									ObscuredPrefs.Save();
 								}
 								else
@@ -1909,7 +1909,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									if (this.intNowLv6 % 5 == 1)
 									{
 										this.intNowRevLv6++;
-										ObscuredPrefs.SetInt("pvp_intNowRevLv6", (int)this.intNowRevLv6);
+										ObscuredPrefs.SetInt("pvp_intNowRevLv6", this.intNowRevLv6);
 										ObscuredPrefs.Save();
 									}
 									int step = this.intNowLv6 % 5;
@@ -1919,7 +1919,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									}
 									this.Txt_nowName[5].text = string.Concat(new object[]
 									{
-										this.item6nameList[(int)(this.intNowRevLv6 - 1)],
+										this.item6nameList[this.intNowRevLv6 - 1],
 										" +",
 										step,
 										"강"
@@ -1929,7 +1929,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[5].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item6nameList[(int)(this.intNowRevLv6 - 1)],
+											this.item6nameList[this.intNowRevLv6 - 1],
 											" +",
 											step + 1,
 											"강)"
@@ -1940,13 +1940,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 										this.Txt_nextName[5].text = string.Concat(new object[]
 										{
 											"(다음 : ",
-											this.item6nameList[(int)this.intNowRevLv6],
+											this.item6nameList[this.intNowRevLv6],
 											" +1강)"
 										});
 									}
 									this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 									this.Txt_nextEffect[5].text = "다음: 공격력 +" + this.effectLv6[this.intNowLv6];
-									ObscuredPrefs.SetInt("arhcer_attack", (int)this.effectLv6[this.intNowLv6 - 1]);
+									ObscuredPrefs.SetInt("arhcer_attack", this.effectLv6[this.intNowLv6 - 1]);
 									ObscuredPrefs.Save();
 									this.sub_persent.text = this.item1persentList[this.intNowLv6] + "%";
 									this.sub_money_txt.text = this.strItem1priceList[this.intNowLv6];
@@ -1997,7 +1997,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				}
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv6])
 				{
-					GameSystem.gs.money -= (ObscuredLong)this.item1priceList[this.intNowLv6];
+					GameSystem.gs.money -= this.item1priceList[this.intNowLv6];
 					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
@@ -2007,19 +2007,19 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					{
 						rate = baseRate + 5;
 						ObscuredPrefs.SetInt("enhence_dia1_cnt", ObscuredPrefs.GetInt("enhence_dia1_cnt") - 1);
-						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt") + string.Empty;
+						this.sub_text1_1.text = "x" + ObscuredPrefs.GetInt("enhence_dia1_cnt");
 					}
 					else if (this.nowChked == 2)
 					{
 						rate = baseRate + 8;
 						ObscuredPrefs.SetInt("enhence_dia2_cnt", ObscuredPrefs.GetInt("enhence_dia2_cnt") - 1);
-						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt") + string.Empty;
+						this.sub_text1_2.text = "x" + ObscuredPrefs.GetInt("enhence_dia2_cnt");
 					}
 					else if (this.nowChked == 3)
 					{
 						rate = baseRate + 12;
 						ObscuredPrefs.SetInt("enhence_dia3_cnt", ObscuredPrefs.GetInt("enhence_dia3_cnt") - 1);
-						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt") + string.Empty;
+						this.sub_text1_3.text = "x" + ObscuredPrefs.GetInt("enhence_dia3_cnt");
 					}
 					Debug.Log("6[시도]강화 강화률: " + baseRate);
 					Debug.Log("6[시도]강화 강화률(강화석 사용): " + rate);
@@ -2041,12 +2041,12 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						this.sub_result.text = "성공!";
 						SoundManager.Instance.PlaySound("effect_sound_button");
 						this.intNowLv6++;
-						ObscuredPrefs.SetInt("pvp_intNowLv6", (int)this.intNowLv6);
+						ObscuredPrefs.SetInt("pvp_intNowLv6", this.intNowLv6);
 						ObscuredPrefs.Save();
 						GameSystem.gs.mission_cnt_now11++;
 						if (this.intNowLv6 == 25)
 						{
-							this.Txt_nowName[5].text = this.item6nameList[(int)(this.intNowRevLv6 - 1)] + " +5강";
+							this.Txt_nowName[5].text = this.item6nameList[this.intNowRevLv6 - 1] + " +5강";
 							this.Txt_nextName[5].text = "(다음 : MAX)";
 							this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 							this.Txt_nextEffect[5].text = "다음: MAX";
@@ -2054,7 +2054,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							this.txt_window1_buy_tab3_item6.text = "진  화";
 							this.sub_persent.text = "MAX";
 							this.sub_money_txt.text = "MAX";
-							ObscuredPrefs.SetInt("arhcer_attack", (int)this.effectLv6[this.intNowLv6 - 1]);
+							ObscuredPrefs.SetInt("arhcer_attack", this.effectLv6[this.intNowLv6 - 1]);
 							ObscuredPrefs.Save();
 						}
 						else
@@ -2062,7 +2062,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							if (this.intNowLv6 % 5 == 1)
 							{
 								this.intNowRevLv6++;
-								ObscuredPrefs.SetInt("pvp_intNowRevLv6", (int)this.intNowRevLv6);
+								ObscuredPrefs.SetInt("pvp_intNowRevLv6", this.intNowRevLv6);
 								ObscuredPrefs.Save();
 							}
 							int step = this.intNowLv6 % 5;
@@ -2072,7 +2072,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							}
 							this.Txt_nowName[5].text = string.Concat(new object[]
 							{
-								this.item6nameList[(int)(this.intNowRevLv6 - 1)],
+								this.item6nameList[this.intNowRevLv6 - 1],
 								" +",
 								step,
 								"강"
@@ -2082,7 +2082,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[5].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item6nameList[(int)(this.intNowRevLv6 - 1)],
+									this.item6nameList[this.intNowRevLv6 - 1],
 									" +",
 									step + 1,
 									"강)"
@@ -2093,13 +2093,13 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 								this.Txt_nextName[5].text = string.Concat(new object[]
 								{
 									"(다음 : ",
-									this.item6nameList[(int)this.intNowRevLv6],
+									this.item6nameList[this.intNowRevLv6],
 									" +1강)"
 								});
 							}
 							this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 							this.Txt_nextEffect[5].text = "다음: 공격력 +" + this.effectLv6[this.intNowLv6];
-							ObscuredPrefs.SetInt("arhcer_attack", (int)this.effectLv6[this.intNowLv6 - 1]);
+							ObscuredPrefs.SetInt("arhcer_attack", this.effectLv6[this.intNowLv6 - 1]);
 							ObscuredPrefs.Save();
 							this.sub_persent.text = this.item1persentList[this.intNowLv6] + "%";
 							this.sub_money_txt.text = this.strItem1priceList[this.intNowLv6];
