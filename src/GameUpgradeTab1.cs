@@ -233,8 +233,7 @@ public class GameUpgradeTab1 : MonoBehaviour {
 			Txt_nextEffect [0].text = "다음: MAX";
 		} else {
 			price_tab1_text1.text = string.Format ("{0:#,###}", priceList1 [intNowLv1]);
-			// The cast to int is needed because switch cannot take an ObscuredInt.
-			switch ((int)intNowLv1) {
+			switch (intNowLv1) {
 			case 1:
 				Txt_nowEffect [0].text = "현재: 공격력 +10%";
 				Txt_nextEffect [0].text = "다음: 공격력 +20%";
@@ -525,12 +524,9 @@ public class GameUpgradeTab1 : MonoBehaviour {
 
 		// 화살발사주기 단축
 		priceList7 = new int[42];
-		int priceTotal = 0;
 		// Gem price for level i is 500 + 50i: level 1 costs 550 and level 40 costs 2500.
-		// priceTotal collects the sum of all 40 prices.
 		for (int i = 1; i < 41; i++) {
 			priceList7 [i] = 500 + (500 * i) / 10;
-			priceTotal += priceList7 [i];
 		}
 		if (intNowLv7 > 40) {
 			price_tab1_text7.text = "MAX";
@@ -539,8 +535,8 @@ public class GameUpgradeTab1 : MonoBehaviour {
 		} else {
 			price_tab1_text7.text = string.Format ("{0:#,###}", priceList7 [intNowLv7]);
 			//소수점 2자리까지 짜르기
-			Txt_nowEffect [6].text = "현재: 발사주기 " + System.Math.Round (5.1f - ((float)intNowLv7 / 10f), 2) + "초";
-			Txt_nextEffect [6].text = "다음: 발사주기 " + System.Math.Round ((5.1f - ((float)intNowLv7 / 10f)) - 0.1f, 2) + "초";
+			Txt_nowEffect [6].text = "현재: 발사주기 " + System.Math.Round (5.1f - (intNowLv7 / 10f), 2) + "초";
+			Txt_nextEffect [6].text = "다음: 발사주기 " + System.Math.Round ((5.1f - (intNowLv7 / 10f)) - 0.1f, 2) + "초";
 		}
 		Txt_nowLV [6].text = "(현재 레벨 : " + intNowLv7 + ")";
 
@@ -894,7 +890,7 @@ public class GameUpgradeTab1 : MonoBehaviour {
 					} else {
 						price_tab1_text1.text = string.Format ("{0:#,###}", priceList1 [intNowLv1]);
 
-						switch ((int)intNowLv1) {
+						switch (intNowLv1) {
 						case 1:
 							Txt_nowEffect [0].text = "현재: 공격력 +10%";
 							Txt_nextEffect [0].text = "다음: 공격력 +20%";
@@ -1254,13 +1250,13 @@ public class GameUpgradeTab1 : MonoBehaviour {
 					} else {
 						price_tab1_text7.text = string.Format ("{0:#,###}", priceList7 [intNowLv7]);
 						//소수점 2자리까지 짜르기
-						Txt_nowEffect [6].text = "현재: 발사주기 " + (System.Math.Round (5.1f - ((float)intNowLv7 / 10f), 2)) + "초";
-						Txt_nextEffect [6].text = "다음: 발사주기 " + System.Math.Round ((5.1f - ((float)intNowLv7 / 10f)) - 0.1f, 2) + "초";
+						Txt_nowEffect [6].text = "현재: 발사주기 " + (System.Math.Round (5.1f - (intNowLv7 / 10f), 2)) + "초";
+						Txt_nextEffect [6].text = "다음: 발사주기 " + System.Math.Round ((5.1f - (intNowLv7 / 10f)) - 0.1f, 2) + "초";
 					}
 					Txt_nowLV [6].text = "(현재 레벨 : " + intNowLv7 + ")";
 					ObscuredPrefs.SetInt ("intNowLv7", intNowLv7);
 					// The saved interval is not rounded. Only the display text is rounded.
-					ObscuredPrefs.SetFloat ("autoAllow_time", (5.1f - ((float)intNowLv7 / 10f)));
+					ObscuredPrefs.SetFloat ("autoAllow_time", (5.1f - (intNowLv7 / 10f)));
 					ObscuredPrefs.Save ();
 					Debug.Log ("자동 화살발사: " + ObscuredPrefs.GetFloat ("autoAllow_time"));
 
