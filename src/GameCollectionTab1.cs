@@ -74,7 +74,7 @@ public class GameCollectionTab1 : MonoBehaviour
 		{
 			for (int i = 0; i < 12; i++)
 			{
-				if (i == (int)ObscuredPrefs.GetInt("archerPassive_equip"))
+				if (i == ObscuredPrefs.GetInt("archerPassive_equip"))
 				{
 					bt_window1_equip_tab1_item [i].GetComponent<Image> ().sprite = bt_window1_equiped [1];
 				}
@@ -93,7 +93,7 @@ public class GameCollectionTab1 : MonoBehaviour
 		{
 			for (int i = 0; i < 96; i++)
 			{
-				if (i == (int)ObscuredPrefs.GetInt("allow_equip"))
+				if (i == ObscuredPrefs.GetInt("allow_equip"))
 				{
 					bt_window1_equip_tab2_item [i].GetComponent<Image> ().sprite = bt_window1_equiped [1];
 				}
@@ -110,7 +110,7 @@ public class GameCollectionTab1 : MonoBehaviour
 		{
 			// Slot i counts as unlocked when i < archerPassive_Lv, so level 3 unlocks slots 0 to 2
 			// and level 0 or a missing key unlocks none.
-			if (i <= (int)ObscuredPrefs.GetInt ("archerPassive_Lv") - 1)
+			if (i <= ObscuredPrefs.GetInt ("archerPassive_Lv") - 1)
 			{
 				bt_window1_equip_tab1_icon [i].GetComponent<Image> ().sprite = bt_window1_equip_tab1_icon_img [i];
 			}
@@ -143,7 +143,7 @@ public class GameCollectionTab1 : MonoBehaviour
 
 		for (int i = 0; i <  12; i++)
 		{
-			if (i <= (int)ObscuredPrefs.GetInt ("archerPassive_Lv") - 1)
+			if (i <= ObscuredPrefs.GetInt ("archerPassive_Lv") - 1)
 			{
 				txt_title_tab1_text [i].GetComponent<Text> ().text = txt_title_tab1_text_saved [i];
 				txt_attr_tab1_text [i].GetComponent<Text> ().text = txt_attr_tab1_text_saved [i];
@@ -163,7 +163,7 @@ public class GameCollectionTab1 : MonoBehaviour
 		for (int i = 0; i < 96; i++)
 		{
 			// Same unlock rule as tab 1, driven by allow_Lv: slots 0 to allow_Lv - 1 are shown.
-			if (i <= (int)ObscuredPrefs.GetInt ("allow_Lv") - 1)
+			if (i <= ObscuredPrefs.GetInt ("allow_Lv") - 1)
 			{
 				bt_window1_equip_tab2_icon [i].GetComponent<Image> ().sprite = bt_window1_equip_tab2_icon_img [i];
 				// Unlocked arrow icons are tilted and drawn 120x60; the else branch resets
@@ -288,7 +288,7 @@ public class GameCollectionTab1 : MonoBehaviour
 
 		for (int i = 0; i < 96; i++)
 		{
-			if (i <= (int)ObscuredPrefs.GetInt ("allow_Lv") - 1)
+			if (i <= ObscuredPrefs.GetInt ("allow_Lv") - 1)
 			{
 				txt_title_tab2_text [i].GetComponent<Text> ().text = txt_title_tab2_text_saved [i];
 				txt_attr_tab2_text [i].GetComponent<Text> ().text = txt_attr_tab2_text_saved [i];
@@ -316,7 +316,7 @@ public class GameCollectionTab1 : MonoBehaviour
 			{
 				// Every slot is reset to the unequipped sprite except the saved one, which clears
 				// any highlight left from an earlier visit.
-				if (i != (int)ObscuredPrefs.GetInt ("archerPassive_equip"))
+				if (i != ObscuredPrefs.GetInt ("archerPassive_equip"))
 				{
 					bt_window1_equip_tab1_item [i].GetComponent<Image> ().sprite = bt_window1_equiped [0];
 				}
@@ -330,7 +330,7 @@ public class GameCollectionTab1 : MonoBehaviour
 
 			for (int i = 0; i < 96; i++)
 			{
-				if (i != (int)ObscuredPrefs.GetInt ("allow_equip"))
+				if (i != ObscuredPrefs.GetInt ("allow_equip"))
 				{
 					bt_window1_equip_tab2_item [i].GetComponent<Image> ().sprite = bt_window1_equiped [0];
 				}
