@@ -273,7 +273,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.diamond += 5;
                     // The gem total is held on GameSystem.gs, and the stored value is overwritten
                     // from it after each grant, narrowed to int.
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.SetInt("mission_cnt_now7", GameSystem.gs.mission_cnt_now7);
                     ObscuredPrefs.Save();
 
@@ -298,7 +298,7 @@ public class TabControler2 : MonoBehaviour
                     GameSystem.gs.mission_cnt_now8 -= 1;
                     score[i].text = GameSystem.gs.mission_cnt_now8 + "/" + GameSystem.gs.mission8_cnt_max;
                     GameSystem.gs.diamond += 5;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.SetInt("mission_cnt_now8", GameSystem.gs.mission_cnt_now8);
                     ObscuredPrefs.Save();
 
@@ -327,7 +327,7 @@ public class TabControler2 : MonoBehaviour
                     score[i].text = ObscuredPrefs.GetInt("mission_cnt_now9") + "/" + GameSystem.gs.mission9_cnt_max;
                     // Spends 100 progress for 20 gems.
                     GameSystem.gs.diamond += 20;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.Save();
 
                     // The goal is re-read from storage after the save, so the mark clears only
@@ -357,7 +357,7 @@ public class TabControler2 : MonoBehaviour
                     // Spends 500 progress for 50 gems; a stored 1200 allows two claims before the
                     // mark clears at 200.
                     GameSystem.gs.diamond += 50;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.Save();
 
                     if (ObscuredPrefs.GetInt("mission_cnt_now10") < 500)
@@ -382,7 +382,7 @@ public class TabControler2 : MonoBehaviour
                     score[i].text = GameSystem.gs.mission_cnt_now11 + "/" + GameSystem.gs.mission11_cnt_max;
                     // Spends 1 progress for 100 gems.
                     GameSystem.gs.diamond += 100;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.SetInt("mission_cnt_now11", GameSystem.gs.mission_cnt_now11);
                     ObscuredPrefs.Save();
 
@@ -408,7 +408,7 @@ public class TabControler2 : MonoBehaviour
                     score[i].text = GameSystem.gs.mission_cnt_now12 + "/" + GameSystem.gs.mission12_cnt_max;
                     // Spends 1 progress for 200 gems.
                     GameSystem.gs.diamond += 200;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.SetInt("mission_cnt_now12", GameSystem.gs.mission_cnt_now12);
                     ObscuredPrefs.Save();
 
