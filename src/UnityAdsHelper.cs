@@ -18,8 +18,7 @@ public class UnityAdsHelper : MonoBehaviour
 
     void Start()
     {
-        string gameId = null;
-        gameId = androidGameId;
+        string gameId = androidGameId;
 
         if (Advertisement.isSupported && !Advertisement.isInitialized)
         {
@@ -90,7 +89,7 @@ public class UnityAdsHelper : MonoBehaviour
                     {
                         shopControler.shopCon.unity_reward_freeDia = false;
                         GameSystem.gs.diamond += 50;
-                        ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                        ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                         ObscuredPrefs.Save();
                         buttonClick.bc.alertWindow_isOpened = true;
                         Debug.Log("무료보석 50개를 획득하셨습니다.");
@@ -106,7 +105,7 @@ public class UnityAdsHelper : MonoBehaviour
                 {
                     TabControler6.unity_reward_dia2 = false;
                     GameSystem.gs.diamond += 2;
-                    ObscuredPrefs.SetInt("diamond", (int)GameSystem.gs.diamond);
+                    ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
                     ObscuredPrefs.Save();
                 }
                 if (FiverTime_controler.fiver.unity_reward_fiverGold)
