@@ -168,10 +168,10 @@ public class buttonClick : MonoBehaviour {
         yield return selectMyRequest;
 
         //결과는 "순위,아이디,골드", 기록이 없으면 빈 응답 (텍스트는 그대로)
-        string[] lines = selectMyRequest.text.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
-        if (lines.Length < 3) yield break;
-        txt_my_rank_no.text = lines[0];
-        txt_my_rank_id.text = lines[1];
-        txt_my_rank_money.text = lines[2];
+        string[] fields = selectMyRequest.text.Split(new string[] { "," }, StringSplitOptions.RemoveEmptyEntries);
+        if (fields.Length < 3) yield break;
+        txt_my_rank_no.text = fields[0];
+        txt_my_rank_id.text = fields[1];
+        txt_my_rank_money.text = fields[2];
     }
 }
