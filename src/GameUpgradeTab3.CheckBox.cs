@@ -13,55 +13,55 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 		// 1 means the current level is an evolution stage and 2 means it is a normal enhancement
 		// stage. If nowItem is not 1-8 this stays 0, so options 1-6 all show the wrong-stage alert
 		// and only option 7 still works.
-		int nowWhat=0;
+		int stageKind=0;
 		switch(nowItem){
 			case 1:{
 				// A stage counts as evolution only when the level is a nonzero multiple of 5.
 				// Levels 5 and 10 are evolution stages, while levels 0 and 7 are enhancement
 				// stages.
-				if(intNowLv1 % 5 ==0 && intNowLv1 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv1 % 5 ==0 && intNowLv1 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 2:{
-				if(intNowLv2 % 5 ==0 && intNowLv2 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv2 % 5 ==0 && intNowLv2 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 3:{
-				if(intNowLv3 % 5 ==0 && intNowLv3 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv3 % 5 ==0 && intNowLv3 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 4:{
-				if(intNowLv4 % 5 ==0 && intNowLv4 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv4 % 5 ==0 && intNowLv4 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 5:{
-				if(intNowLv5 % 5 ==0 && intNowLv5 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv5 % 5 ==0 && intNowLv5 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 6:{
-				if(intNowLv6 % 5 ==0 && intNowLv6 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv6 % 5 ==0 && intNowLv6 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 7:{
-				if(intNowLv7 % 5 ==0 && intNowLv7 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv7 % 5 ==0 && intNowLv7 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 			case 8:{
-				if(intNowLv8 % 5 ==0 && intNowLv8 != 0)nowWhat=1;
-				else nowWhat = 2;
+				if(intNowLv8 % 5 ==0 && intNowLv8 != 0)stageKind=1;
+				else stageKind = 2;
 				break;
 			}
 		}
 		switch(i){
 			case 1:{
-				if(nowWhat == 2){
+				if(stageKind == 2){
 					if(ObscuredPrefs.GetInt("enhence_dia1_cnt") >0)
 					{
 						// nowChked is set only when the stone count is above zero. If the count
@@ -118,7 +118,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				break;
 			}
 			case 2:{
-				if(nowWhat == 2){
+				if(stageKind == 2){
 					if(ObscuredPrefs.GetInt("enhence_dia2_cnt") >0)
 					{
 						nowChked = 2;
@@ -154,7 +154,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				break;
 			}
 			case 3:{
-				if(nowWhat == 2){
+				if(stageKind == 2){
 					if(ObscuredPrefs.GetInt("enhence_dia3_cnt") >0)
 					{
 						nowChked = 3;
@@ -190,9 +190,9 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				break;
 			}
 			case 4:{
-				// Evolution stones need nowWhat == 1, which is the reverse of the test for options
+				// Evolution stones need stageKind == 1, which is the reverse of the test for options
 				// 1-3.
-				if(nowWhat == 1){
+				if(stageKind == 1){
 					if(ObscuredPrefs.GetInt("rev_dia1_cnt") >0)
 					{
 						nowChked = 4;
@@ -230,7 +230,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				break;
 			}
 			case 5:{
-				if(nowWhat == 1){
+				if(stageKind == 1){
 					if(ObscuredPrefs.GetInt("rev_dia2_cnt") >0)
 					{
 						nowChked = 5;
@@ -266,7 +266,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				break;
 			}
 			case 6:{
-				if(nowWhat == 1){
+				if(stageKind == 1){
 					if(ObscuredPrefs.GetInt("rev_dia3_cnt") >0)
 					{
 						nowChked = 6;

@@ -241,7 +241,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 	/// is redrawn.
 	/// </summary>
 	public void initEquipItem(){
-		int mLevelT = -1;
+		int tierStep = -1;
 		switch (nowItem) {
 		//갑옷
 		case 1:
@@ -266,18 +266,18 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 
 			// Maps the level to a 1 to 5 step within its tier: level 7 gives 2, and level 10 gives
 			// 0, which becomes 5.
-			mLevelT = intNowLv1%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv1%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv1==0){
 				sub_item_now_txt.text = "기본 갑옷";
 				sub_item_next_txt.text = "가죽털 갑옷 +1강";
 			}else{
-				sub_item_now_txt.text = item1nameList[intNowRevLv1-1] + " +"+mLevelT+"강";
+				sub_item_now_txt.text = item1nameList[intNowRevLv1-1] + " +"+tierStep+"강";
 				// Below step 5 the next label keeps the same name one step up: level 7 shows "+2강"
 				// now and "+3강" next. At step 5 it names the next tier's item at "+1강".
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item1nameList[intNowRevLv1-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item1nameList[intNowRevLv1-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item1nameList[intNowRevLv1] + " +1강";
 				}
 			}
@@ -301,16 +301,16 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 				}
 			}
 
-			mLevelT = intNowLv2%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv2%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv2==0){
 				sub_item_now_txt.text = "기본 투구";
 				sub_item_next_txt.text = "가죽털 투구 +1강";
 			}else{
-				sub_item_now_txt.text = item2nameList[intNowRevLv2-1] + " +"+mLevelT+"강";
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item2nameList[intNowRevLv2-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				sub_item_now_txt.text = item2nameList[intNowRevLv2-1] + " +"+tierStep+"강";
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item2nameList[intNowRevLv2-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item2nameList[intNowRevLv2] + " +1강";
 				}
 			}
@@ -334,16 +334,16 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 				}
 			}
 
-			mLevelT = intNowLv3%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv3%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv3==0){
 				sub_item_now_txt.text = "기본 장갑";
 				sub_item_next_txt.text = "가죽털 장갑 +1강";
 			}else{
-				sub_item_now_txt.text = item3nameList[intNowRevLv3-1] + " +"+mLevelT+"강";
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item3nameList[intNowRevLv3-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				sub_item_now_txt.text = item3nameList[intNowRevLv3-1] + " +"+tierStep+"강";
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item3nameList[intNowRevLv3-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item3nameList[intNowRevLv3] + " +1강";
 				}
 			}
@@ -367,16 +367,16 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 				}
 			}
 
-			mLevelT = intNowLv4%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv4%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv4==0){
 				sub_item_now_txt.text = "기본 신발";
 				sub_item_next_txt.text = "가죽털 신발 +1강";
 			}else{
-				sub_item_now_txt.text = item4nameList[intNowRevLv4-1] + " +"+mLevelT+"강";
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item4nameList[intNowRevLv4-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				sub_item_now_txt.text = item4nameList[intNowRevLv4-1] + " +"+tierStep+"강";
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item4nameList[intNowRevLv4-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item4nameList[intNowRevLv4] + " +1강";
 				}
 			}
@@ -400,16 +400,16 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 				}
 			}
 
-			mLevelT = intNowLv5%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv5%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv5==0){
 				sub_item_now_txt.text = "기본 화살";
 				sub_item_next_txt.text = "쇠 화살 +1강";
 			}else{
-				sub_item_now_txt.text = item5nameList[intNowRevLv5-1] + " +"+mLevelT+"강";
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item5nameList[intNowRevLv5-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				sub_item_now_txt.text = item5nameList[intNowRevLv5-1] + " +"+tierStep+"강";
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item5nameList[intNowRevLv5-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item5nameList[intNowRevLv5] + " +1강";
 				}
 			}
@@ -433,16 +433,16 @@ public partial class GameUpgradeTab3 : MonoBehaviour {
 				}
 			}
 
-			mLevelT = intNowLv6%5;
-			if(mLevelT == 0){mLevelT = 5;}
+			tierStep = intNowLv6%5;
+			if(tierStep == 0){tierStep = 5;}
 			if(intNowRevLv6==0){
 				sub_item_now_txt.text = "기본 활";
 				sub_item_next_txt.text = "나무 활 +1강";
 			}else{
-				sub_item_now_txt.text = item6nameList[intNowRevLv6-1] + " +"+mLevelT+"강";
-				if(mLevelT!=5 ){
-					sub_item_next_txt.text = item6nameList[intNowRevLv6-1] + " +"+(mLevelT+1)+"강";
-				}else if(mLevelT==5){
+				sub_item_now_txt.text = item6nameList[intNowRevLv6-1] + " +"+tierStep+"강";
+				if(tierStep!=5 ){
+					sub_item_next_txt.text = item6nameList[intNowRevLv6-1] + " +"+(tierStep+1)+"강";
+				}else if(tierStep==5){
 					sub_item_next_txt.text = item6nameList[intNowRevLv6] + " +1강";
 				}
 			}
