@@ -203,36 +203,36 @@ public class setting_control : MonoBehaviour {
 							ObscuredPrefs.SetInt("artifact5_cnt[7]", ObscuredPrefs.GetInt("artifact5_cnt[7]") + Convert.ToInt32(amount));
 							ObscuredPrefs.SetInt("artifact5_cnt[8]", ObscuredPrefs.GetInt("artifact5_cnt[8]") + Convert.ToInt32(amount));
 							ObscuredPrefs.Save();
-							int artifactCnt1_1 = 50;
+							int artifact5MaxCnt = 50;
 							ranRange1.Clear();					
 
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[0]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[0]") < artifact5MaxCnt) {
 								ranRange1.Add (0);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[1]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[1]") < artifact5MaxCnt) {
 								ranRange1.Add (1);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[2]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[2]") < artifact5MaxCnt) {
 								ranRange1.Add (2);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[3]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[3]") < artifact5MaxCnt) {
 								ranRange1.Add (3);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[4]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[4]") < artifact5MaxCnt) {
 								ranRange1.Add (4);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[5]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[5]") < artifact5MaxCnt) {
 								ranRange1.Add (5);
 							}
 
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[6]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[6]") < artifact5MaxCnt) {
 								ranRange1.Add (6);
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[7]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[7]") < artifact5MaxCnt) {
 								ranRange1.Add (7);
 
 							}
-							if (ObscuredPrefs.GetInt ("artifact5_cnt[8]") < artifactCnt1_1) {
+							if (ObscuredPrefs.GetInt ("artifact5_cnt[8]") < artifact5MaxCnt) {
 
 								ranRange1.Add (8);
 							}
@@ -253,35 +253,35 @@ public class setting_control : MonoBehaviour {
 							ObscuredPrefs.SetInt("artifact4_cnt[7]", ObscuredPrefs.GetInt("artifact4_cnt[7]") + Convert.ToInt32(amount));
 							ObscuredPrefs.SetInt("artifact4_cnt[8]", ObscuredPrefs.GetInt("artifact4_cnt[8]") + Convert.ToInt32(amount));
 							ObscuredPrefs.Save();
-							int artifactCnt1_2 = 35;
+							int artifact4MaxCnt = 35;
 							ranRange1.Clear();					
 
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[0]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[0]") < artifact4MaxCnt) {
 								ranRange1.Add (0);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[1]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[1]") < artifact4MaxCnt) {
 								ranRange1.Add (1);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[2]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[2]") < artifact4MaxCnt) {
 								ranRange1.Add (2);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[3]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[3]") < artifact4MaxCnt) {
 								ranRange1.Add (3);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[4]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[4]") < artifact4MaxCnt) {
 								ranRange1.Add (4);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[5]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[5]") < artifact4MaxCnt) {
 								ranRange1.Add (5);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[6]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[6]") < artifact4MaxCnt) {
 								ranRange1.Add (6);
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[7]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[7]") < artifact4MaxCnt) {
 								ranRange1.Add (7);
 
 							}
-							if (ObscuredPrefs.GetInt ("artifact4_cnt[8]") < artifactCnt1_2) {
+							if (ObscuredPrefs.GetInt ("artifact4_cnt[8]") < artifact4MaxCnt) {
 
 								ranRange1.Add (8);
 							}
