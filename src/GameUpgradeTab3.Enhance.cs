@@ -49,7 +49,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							// still costs both, and quitting after the roll cannot undo the
 							// charge.
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv1];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -151,35 +151,17 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[0].text = string.Concat(new object[]
-									{
-										this.item1nameList[this.intNowRevLv1 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[0].text = this.item1nameList[this.intNowRevLv1 - 1] + " +" + step + "강";
 									// At +5 the next target is the following tier's +1. That is
 									// why the else branch indexes the name list with intNowRevLv1
 									// rather than intNowRevLv1 - 1.
 									if (step != 5)
 									{
-										this.Txt_nextName[0].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item1nameList[this.intNowRevLv1 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[0].text = "(다음 : " + this.item1nameList[this.intNowRevLv1 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[0].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item1nameList[this.intNowRevLv1],
-											" +1강)"
-										});
+										this.Txt_nextName[0].text = "(다음 : " + this.item1nameList[this.intNowRevLv1] + " +1강)";
 									}
 									this.Txt_nowEffect[0].text = "현재: 체력 +" + this.effectLv1[this.intNowLv1 - 1];
 									// Here the level is below 25, so effectLv1[intNowLv1] is the
@@ -247,7 +229,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 					// An enhance charges gold only, and it is saved before the roll. A failed
 					// enhance still costs the gold.
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv1];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv1];
@@ -327,32 +309,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[0].text = string.Concat(new object[]
-							{
-								this.item1nameList[this.intNowRevLv1 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[0].text = this.item1nameList[this.intNowRevLv1 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[0].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item1nameList[this.intNowRevLv1 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[0].text = "(다음 : " + this.item1nameList[this.intNowRevLv1 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[0].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item1nameList[this.intNowRevLv1],
-									" +1강)"
-								});
+								this.Txt_nextName[0].text = "(다음 : " + this.item1nameList[this.intNowRevLv1] + " +1강)";
 							}
 							this.Txt_nowEffect[0].text = "현재: 체력 +" + this.effectLv1[this.intNowLv1 - 1];
 							this.Txt_nextEffect[0].text = "다음: 체력 +" + this.effectLv1[this.intNowLv1];
@@ -455,7 +419,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						else
 						{
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv2];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -530,32 +494,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[1].text = string.Concat(new object[]
-									{
-										this.item2nameList[this.intNowRevLv2 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[1].text = this.item2nameList[this.intNowRevLv2 - 1] + " +" + step + "강";
 									if (step != 5)
 									{
-										this.Txt_nextName[1].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item2nameList[this.intNowRevLv2 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[1].text = "(다음 : " + this.item2nameList[this.intNowRevLv2 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[1].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item2nameList[this.intNowRevLv2],
-											" +1강)"
-										});
+										this.Txt_nextName[1].text = "(다음 : " + this.item2nameList[this.intNowRevLv2] + " +1강)";
 									}
 									this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 									this.Txt_nextEffect[1].text = "다음: 방어력 +" + this.effectLv2[this.intNowLv2];
@@ -610,7 +556,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv2])
 				{
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv2];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv2];
@@ -682,32 +628,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[1].text = string.Concat(new object[]
-							{
-								this.item2nameList[this.intNowRevLv2 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[1].text = this.item2nameList[this.intNowRevLv2 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[1].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item2nameList[this.intNowRevLv2 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[1].text = "(다음 : " + this.item2nameList[this.intNowRevLv2 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[1].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item2nameList[this.intNowRevLv2],
-									" +1강)"
-								});
+								this.Txt_nextName[1].text = "(다음 : " + this.item2nameList[this.intNowRevLv2] + " +1강)";
 							}
 							this.Txt_nowEffect[1].text = "현재: 방어력 +" + this.effectLv2[this.intNowLv2 - 1];
 							this.Txt_nextEffect[1].text = "다음: 방어력 +" + this.effectLv2[this.intNowLv2];
@@ -802,7 +730,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						else
 						{
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv3];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -877,32 +805,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[2].text = string.Concat(new object[]
-									{
-										this.item3nameList[this.intNowRevLv3 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[2].text = this.item3nameList[this.intNowRevLv3 - 1] + " +" + step + "강";
 									if (step != 5)
 									{
-										this.Txt_nextName[2].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item3nameList[this.intNowRevLv3 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[2].text = "(다음 : " + this.item3nameList[this.intNowRevLv3 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[2].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item3nameList[this.intNowRevLv3],
-											" +1강)"
-										});
+										this.Txt_nextName[2].text = "(다음 : " + this.item3nameList[this.intNowRevLv3] + " +1강)";
 									}
 									this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 									this.Txt_nextEffect[2].text = "다음: 공속 " + this.strEffectLv3[this.intNowLv3];
@@ -957,7 +867,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv3])
 				{
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv3];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv3];
@@ -1029,32 +939,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[2].text = string.Concat(new object[]
-							{
-								this.item3nameList[this.intNowRevLv3 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[2].text = this.item3nameList[this.intNowRevLv3 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[2].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item3nameList[this.intNowRevLv3 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[2].text = "(다음 : " + this.item3nameList[this.intNowRevLv3 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[2].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item3nameList[this.intNowRevLv3],
-									" +1강)"
-								});
+								this.Txt_nextName[2].text = "(다음 : " + this.item3nameList[this.intNowRevLv3] + " +1강)";
 							}
 							this.Txt_nowEffect[2].text = "현재: 공속 " + this.strEffectLv3[this.intNowLv3 - 1];
 							this.Txt_nextEffect[2].text = "다음: 공속 " + this.strEffectLv3[this.intNowLv3];
@@ -1148,7 +1040,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						else
 						{
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv4];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -1223,32 +1115,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[3].text = string.Concat(new object[]
-									{
-										this.item4nameList[this.intNowRevLv4 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[3].text = this.item4nameList[this.intNowRevLv4 - 1] + " +" + step + "강";
 									if (step != 5)
 									{
-										this.Txt_nextName[3].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item4nameList[this.intNowRevLv4 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[3].text = "(다음 : " + this.item4nameList[this.intNowRevLv4 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[3].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item4nameList[this.intNowRevLv4],
-											" +1강)"
-										});
+										this.Txt_nextName[3].text = "(다음 : " + this.item4nameList[this.intNowRevLv4] + " +1강)";
 									}
 									this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 									this.Txt_nextEffect[3].text = "다음: 회피 +" + this.effectLv4[this.intNowLv4] + "%";
@@ -1303,7 +1177,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv4])
 				{
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv4];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv4];
@@ -1375,32 +1249,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[3].text = string.Concat(new object[]
-							{
-								this.item4nameList[this.intNowRevLv4 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[3].text = this.item4nameList[this.intNowRevLv4 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[3].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item4nameList[this.intNowRevLv4 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[3].text = "(다음 : " + this.item4nameList[this.intNowRevLv4 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[3].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item4nameList[this.intNowRevLv4],
-									" +1강)"
-								});
+								this.Txt_nextName[3].text = "(다음 : " + this.item4nameList[this.intNowRevLv4] + " +1강)";
 							}
 							this.Txt_nowEffect[3].text = "현재: 회피 +" + this.effectLv4[this.intNowLv4 - 1] + "%";
 							this.Txt_nextEffect[3].text = "다음: 회피 +" + this.effectLv4[this.intNowLv4] + "%";
@@ -1493,7 +1349,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						else
 						{
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv5];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -1568,32 +1424,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[4].text = string.Concat(new object[]
-									{
-										this.item5nameList[this.intNowRevLv5 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[4].text = this.item5nameList[this.intNowRevLv5 - 1] + " +" + step + "강";
 									if (step != 5)
 									{
-										this.Txt_nextName[4].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item5nameList[this.intNowRevLv5 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[4].text = "(다음 : " + this.item5nameList[this.intNowRevLv5 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[4].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item5nameList[this.intNowRevLv5],
-											" +1강)"
-										});
+										this.Txt_nextName[4].text = "(다음 : " + this.item5nameList[this.intNowRevLv5] + " +1강)";
 									}
 									this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 									this.Txt_nextEffect[4].text = "다음: 관통 +" + this.effectLv5[this.intNowLv5];
@@ -1648,7 +1486,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv5])
 				{
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv5];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv5];
@@ -1720,32 +1558,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[4].text = string.Concat(new object[]
-							{
-								this.item5nameList[this.intNowRevLv5 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[4].text = this.item5nameList[this.intNowRevLv5 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[4].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item5nameList[this.intNowRevLv5 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[4].text = "(다음 : " + this.item5nameList[this.intNowRevLv5 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[4].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item5nameList[this.intNowRevLv5],
-									" +1강)"
-								});
+								this.Txt_nextName[4].text = "(다음 : " + this.item5nameList[this.intNowRevLv5] + " +1강)";
 							}
 							this.Txt_nowEffect[4].text = "현재: 관통 +" + this.effectLv5[this.intNowLv5 - 1];
 							this.Txt_nextEffect[4].text = "다음: 관통 +" + this.effectLv5[this.intNowLv5];
@@ -1839,7 +1659,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 						else
 						{
 							GameSystem.gs.money -= this.item1priceList[this.intNowLv6];
-							ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+							ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 							ObscuredPrefs.Save();
 							GameSystem.gs.diamond -= 1200;
 							ObscuredPrefs.SetInt("diamond", GameSystem.gs.diamond);
@@ -1917,32 +1737,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 									{
 										step = 5;
 									}
-									this.Txt_nowName[5].text = string.Concat(new object[]
-									{
-										this.item6nameList[this.intNowRevLv6 - 1],
-										" +",
-										step,
-										"강"
-									});
+									this.Txt_nowName[5].text = this.item6nameList[this.intNowRevLv6 - 1] + " +" + step + "강";
 									if (step != 5)
 									{
-										this.Txt_nextName[5].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item6nameList[this.intNowRevLv6 - 1],
-											" +",
-											step + 1,
-											"강)"
-										});
+										this.Txt_nextName[5].text = "(다음 : " + this.item6nameList[this.intNowRevLv6 - 1] + " +" + (step + 1) + "강)";
 									}
 									else
 									{
-										this.Txt_nextName[5].text = string.Concat(new object[]
-										{
-											"(다음 : ",
-											this.item6nameList[this.intNowRevLv6],
-											" +1강)"
-										});
+										this.Txt_nextName[5].text = "(다음 : " + this.item6nameList[this.intNowRevLv6] + " +1강)";
 									}
 									this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 									this.Txt_nextEffect[5].text = "다음: 공격력 +" + this.effectLv6[this.intNowLv6];
@@ -1998,7 +1800,7 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 				else if (long.Parse(ObscuredPrefs.GetString("LongMoney")) >= this.item1priceList[this.intNowLv6])
 				{
 					GameSystem.gs.money -= this.item1priceList[this.intNowLv6];
-					ObscuredPrefs.SetString("LongMoney", string.Concat(GameSystem.gs.money));
+					ObscuredPrefs.SetString("LongMoney", GameSystem.gs.money + string.Empty);
 					ObscuredPrefs.Save();
 					int roll = UnityEngine.Random.Range(1, 101);
 					int baseRate = this.item1persentList[this.intNowLv6];
@@ -2070,32 +1872,14 @@ public partial class GameUpgradeTab3 : MonoBehaviour
 							{
 								step = 5;
 							}
-							this.Txt_nowName[5].text = string.Concat(new object[]
-							{
-								this.item6nameList[this.intNowRevLv6 - 1],
-								" +",
-								step,
-								"강"
-							});
+							this.Txt_nowName[5].text = this.item6nameList[this.intNowRevLv6 - 1] + " +" + step + "강";
 							if (step != 5)
 							{
-								this.Txt_nextName[5].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item6nameList[this.intNowRevLv6 - 1],
-									" +",
-									step + 1,
-									"강)"
-								});
+								this.Txt_nextName[5].text = "(다음 : " + this.item6nameList[this.intNowRevLv6 - 1] + " +" + (step + 1) + "강)";
 							}
 							else
 							{
-								this.Txt_nextName[5].text = string.Concat(new object[]
-								{
-									"(다음 : ",
-									this.item6nameList[this.intNowRevLv6],
-									" +1강)"
-								});
+								this.Txt_nextName[5].text = "(다음 : " + this.item6nameList[this.intNowRevLv6] + " +1강)";
 							}
 							this.Txt_nowEffect[5].text = "현재: 공격력 +" + this.effectLv6[this.intNowLv6 - 1];
 							this.Txt_nextEffect[5].text = "다음: 공격력 +" + this.effectLv6[this.intNowLv6];
