@@ -1,4 +1,6 @@
-public partial class allow : UnityEngine.MonoBehaviour
+using UnityEngine;
+
+public partial class allow : MonoBehaviour
 {
     /// <summary>
     /// These are resource names indexed by int_allowLv_index and passed to Resources.Load. They
@@ -107,12 +109,12 @@ public partial class allow : UnityEngine.MonoBehaviour
     public void autoAllowInapp()
     {
         SoundManager.Instance.PlaySound("effect_sound_allow");
-        this.obj_man.GetComponent<UnityEngine.SpriteRenderer>().sprite = this.spr_man[0];
-        this.obj_man_fever.GetComponent<UnityEngine.SpriteRenderer>().sprite = this.spr_man_fever[0];
+        this.obj_man.GetComponent<SpriteRenderer>().sprite = this.spr_man[0];
+        this.obj_man_fever.GetComponent<SpriteRenderer>().sprite = this.spr_man_fever[0];
         // This runs 0.1 s later, before the next shot at 0.125 s.
-        base.Invoke("archer_cut2", 0.1f);
-        float randomY = UnityEngine.Random.Range(0f, 0.5f);
-        float randomBeamY = UnityEngine.Random.Range(-1.5f, 2f);
+        Invoke("archer_cut2", 0.1f);
+        float randomY = Random.Range(0f, 0.5f);
+        float randomBeamY = Random.Range(-1.5f, 2f);
         float cloneTime = 5f;
         float effectY = randomY + 1f;
         float effectTime = 6.25f;
@@ -176,30 +178,14 @@ public partial class allow : UnityEngine.MonoBehaviour
         }
         // The arrow starts at x = -6 with y in [-1.2, -0.7). It moves to x = 15 at the same y, so
         // its path is horizontal.
-        this.obj_clone[this.index] = UnityEngine.Object.Instantiate<UnityEngine.GameObject>(this.imageAllow, new UnityEngine.Vector3(-6f, randomY - 1.2f, 0f), UnityEngine.Quaternion.identity);
-        iTween.MoveTo(this.obj_clone[this.index], iTween.Hash(new object[]
-        {
-            "x",
-            15f,
-            "y",
-            randomY - 1.2f,
-            "time",
-            cloneTime
-        }));
+        this.obj_clone[this.index] = Instantiate(this.imageAllow, new Vector3(-6f, randomY - 1.2f, 0f), Quaternion.identity);
+        iTween.MoveTo(this.obj_clone[this.index], iTween.Hash("x", 15f, "y", randomY - 1.2f, "time", cloneTime));
         if (this.isPassiveOn)
         {
             // The effect is only spawned while the passive is on. Its slot shares this shot's
             // index with obj_clone.
-            this.obj_effect_allow[this.index] = (UnityEngine.Object.Instantiate(UnityEngine.Resources.Load(effectName)) as UnityEngine.GameObject);
-            iTween.MoveTo(this.obj_effect_allow[this.index], iTween.Hash(new object[]
-            {
-                "x",
-                15f,
-                "y",
-                effectY,
-                "time",
-                effectTime
-            }));
+            this.obj_effect_allow[this.index] = Instantiate(Resources.Load(effectName)) as GameObject;
+            iTween.MoveTo(this.obj_effect_allow[this.index], iTween.Hash("x", 15f, "y", effectY, "time", effectTime));
         }
         this.obj_clone[this.index].SetActive(true);
         // The arrays act as a ring of 100 slots. At one shot per 0.125 s, a slot is reused after
@@ -211,6 +197,6 @@ public partial class allow : UnityEngine.MonoBehaviour
         }
         // Each call schedules the next one, so this runs every 0.125 s until cancelled. Calling it
         // again from elsewhere starts a second chain.
-        base.Invoke("autoAllowInapp", 0.125f);
+        Invoke("autoAllowInapp", 0.125f);
     }
 }
